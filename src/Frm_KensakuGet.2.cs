@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using System.Net;
-using ReinsKensaku2011.DataSet1TableAdapters;
-using ReinsKensaku2011.DataContext;
 using WebBrowserApp;
 
 namespace ReinsKensaku2011

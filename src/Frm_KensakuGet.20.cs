@@ -4,8 +4,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
 using System.Data.SqlServerCe;
 using HtmlAgilityPack;
-using Web_Cache_Tool.Entity;
-using Web_Cache_Tool.Util;
 namespace ReinsKensaku2011
 {
     public partial class Frm_KensakuGet : Form

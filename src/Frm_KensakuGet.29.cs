@@ -9,7 +9,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Windows.Forms;
 using System.Net.Mail;
-using ReinsKensaku2011.Const;
 
 namespace ReinsKensaku2011
 {

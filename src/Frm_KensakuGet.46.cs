@@ -11,7 +11,6 @@ using System.Xml.Linq;
 using AutoUpdaterDotNET;
 
 using WebCacheTool;
-using SgmlReaderDll;
 
 namespace ReinsKensaku2011
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Linq;
 using WebCacheTool;
-using SgmlReaderDll;
 using System.IO;
 using System.Net; //httpWebRequestを使用するのに必要
 

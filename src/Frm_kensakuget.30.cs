@@ -4,8 +4,6 @@ namespace ReinsKensaku2011
     using Microsoft.CSharp;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
-    using ReinsKensaku2011.My;
-    using ReinsKensaku2011.My.Resources;
     using System;
     using System.CodeDom.Compiler;
     using System.Collections;
