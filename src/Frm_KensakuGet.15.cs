@@ -10,9 +10,6 @@ namespace ReinsKensaku2011
 
     public partial class Frm_KensakuGet : Form
     {
-        private const int COUNT_BUKKEN_NO = 100;
-	    private XNamespace ns;
-
         /// <summary>
         /// Writes one property's detail fields to sr as 231 quoted fields, each followed by a
         /// comma, the last one included. No line break is written here, so the caller ends the row.

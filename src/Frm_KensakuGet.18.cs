@@ -12,12 +12,7 @@ namespace ReinsKensaku2011
 {
     public partial class Frm_KensakuGet : Form
     {
-        // 物件番号が取得される箇所インデックス
-        private const int COUNT_BUKKEN_NO = 100;
         #region 共通変数
-
-        // html解析用名前空間名
-        private XNamespace ns;
 
 
         /// <summary>

@@ -253,20 +253,9 @@ namespace ReinsKensaku2011
                 return false;
             }
         }
-        /// <summary>
-        /// Used as a cell index by the data writer. Its value decides which matched cell fills the
-        /// 棟番号 column.
-        /// </summary>
-        private const int COUNT_BUKKEN_NO = 100;
         #endregion
 
         #region フィールド
-        /// <summary>
-        /// This must hold the namespace of the loaded document before the data writer runs. Element
-        /// names are matched as ns plus the local name, so a different namespace matches no tables
-        /// and every ElementAt call fails.
-        /// </summary>
-        XNamespace ns;
         #endregion
 
         #region メソッド

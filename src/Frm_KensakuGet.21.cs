@@ -8,14 +8,6 @@ namespace ReinsKensaku2011
 
     public partial class Frm_KensakuGet : Form
     {
-        private const int COUNT_BUKKEN_NO = 100;
-        /// <summary>
-        /// The namespace prepended to every element name in the query. It must match the namespace
-        /// of the parsed page. If it does not, nothing is found, the first ElementAt throws, and
-        /// the method returns false before anything is written.
-        /// </summary>
-        private XNamespace ns;
-
         /// <summary>
         /// Writes one sold detached-house row to sr as 210 quoted, comma-terminated fields and
         /// returns true, or returns false if any step throws. Nothing here ends the line: every

@@ -10,18 +10,6 @@ namespace ReinsKensaku2011
 {
     public partial class Frm_KensakuGet : Form
     {
-        /// <summary>
-        /// This value is used as the cell index for the renovation column, between indexes 99 and
-        /// 101. It is not a count or a limit. Changing it changes which cell is written to that
-        /// column.
-        /// </summary>
-        private const int COUNT_BUKKEN_NO = 100;
-
-        /// <summary>
-        /// XMLのネームスペース
-        /// </summary>
-        private XNamespace ns;
-
         /// <summary>売却外全　詳細結果</summary>
         private bool get_bukken_syousai_data_for_seiyaku_urigaizen(StreamWriter sr, XDocument xmldoc)
         {

@@ -9,13 +9,6 @@ using System.Xml.Linq;
 namespace ReinsKensaku2011 {
     public partial class Frm_KensakuGet : Form {
 
-        const int COUNT_BUKKEN_NO = 100;
-
-        /// <summary>
-        /// Namespace that the table and td element names are qualified with. It must be set to the
-        /// page's namespace before the method is called. Otherwise the query matches nothing.
-        /// </summary>
-        XNamespace ns;
         /// <summary>
         /// Writes one CSV record for a rental listing from the parsed detail page. It returns true
         /// only when every write below finishes. Any exception, such as too few cells or a writer

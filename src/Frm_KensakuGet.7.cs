@@ -16,10 +16,6 @@ namespace ReinsKensaku2011
 {
     public partial class Frm_KensakuGet : Form
     {
-        private const int COUNT_BUKKEN_NO = 100;
-
-        private XNamespace ns;
-
         // 物件詳細調査
         private Boolean get_bukken_syousai_data_for_uritochi(StreamWriter sr, XDocument xmldoc)
         {

@@ -13,12 +13,6 @@ using Microsoft.VisualBasic;
 namespace ReinsKensaku2011 {
     public partial class Frm_KensakuGet : Form {
         /// <summary>
-        /// This is used only as the index of cell 100 (更新12担当者). Changing it would move that one
-        /// column and nothing else.
-        /// </summary>
-        private const Int32 COUNT_BUKKEN_NO = 100;
-        private XNamespace ns;
-        /// <summary>
         /// This appends one listing as quoted fields, each ending in a comma, including the last
         /// one. Values are trimmed but embedded double quotes are not escaped. A cell containing
         /// '"' or a line break will therefore split the field when the file is read back. The
