@@ -165,7 +165,7 @@ namespace ReinsKensaku2011
             // The controller wraps the browser to expose DlControl. It must exist before the image
             // buttons are used on this tab.
             WebBrowerCtrl1 = new WebBrowserControler(Browser1);
-            Browser1.Navigate("https://reins.kinkireins.or.jp/reinsip/an0100/an010002_init.do");
+            Browser1.Navigate(ReinsKensaku2011.Properties.Settings.Default.naviGate);
         }
 
         private void Browser_Button1_Click(object sender, EventArgs e)

@@ -159,6 +159,15 @@ namespace ReinsKensaku2011
         }
         #endregion
 
+        /// <summary>
+        /// The database file the program opened (AppData = "Data Source=path", where
+        /// |DataDirectory| is the exe's folder). Backup, restore and the html file use it.
+        /// </summary>
+        private string db_path()
+        {
+            return ReinsKensaku2011.Properties.Settings.Default.AppData.Replace("Data Source=", "").Replace("|DataDirectory|\\", AppDomain.CurrentDomain.BaseDirectory);
+        }
+
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Double-clicking any cell opens the selected row in the default browser. With
@@ -353,23 +362,9 @@ namespace ReinsKensaku2011
                     save_file = saveFileDialog1.FileName;
                     try
                     {
-                        // This path must match the one used by restore and by the standard browser
-                        // view.
-                        string datasource = Environment.GetFolderPath(
-                            Environment.SpecialFolder.ApplicationData)
-                            + "\\EVNENIA.JP\\検索データ自動取得システムＤＴ\\ReinsKensakuDB.sdf";
-                        
-                        if (System.IO.File.Exists(datasource) == true)
-                        {
-                            // Overwrites an existing backup file of the chosen name. The live
-                            // database file is copied as it is on disk.
-                            System.IO.File.Copy(datasource, save_file, true);
-                        }
-                        else
-                        {
-                            // Used only when no database exists under the application data folder.
-                            System.IO.File.Copy("\\ReinsKensakuDB.sdf", save_file, true);
-                        }
+                        // Overwrites an existing backup file of the chosen name. The live
+                        // database file is copied as it is on disk.
+                        System.IO.File.Copy(db_path(), save_file, true);
                         MessageBox.Show(this, "DBバックアップが作成されました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch
@@ -420,9 +415,7 @@ namespace ReinsKensaku2011
                     {
                         if (save_file != "")
                         {
-                            string datasource = Environment.GetFolderPath(
-                            Environment.SpecialFolder.ApplicationData)
-                            + "\\EVNENIA.JP\\検索データ自動取得システムＤＴ\\ReinsKensakuDB.sdf";
+                            string datasource = db_path();
 
                             if (System.IO.File.Exists(datasource) == true)
                             {
@@ -543,11 +536,11 @@ namespace ReinsKensaku2011
                 byte[] doc_text = (byte[])dataGridView1.Rows[no].Cells["doctext"].Value;
 
                 //日時をファイル名にする
-                string filename = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                string filename = Path.GetDirectoryName(db_path());
                 // The file name is the access time with "/", ":" and spaces removed. For example,
                 // "2011/05/06 12:34:56" becomes "20110506123456.html". Two entries with the same
                 // stime write to the same file, and the later write replaces the earlier one.
-                filename += "\\EVNENIA.JP\\検索データ自動取得システムＤＴ\\" + dataGridView1.Rows[no].Cells["stime"].Value.ToString().Replace("/", "").Replace(":", "").Replace(" ", "") + ".html";
+                filename = Path.Combine(filename, dataGridView1.Rows[no].Cells["stime"].Value.ToString().Replace("/", "").Replace(":", "").Replace(" ", "") + ".html");
 
                 doctext = Encoding.UTF8.GetString(doc_text);
                 // false means overwrite. The page is written as UTF-8, the same encoding used to

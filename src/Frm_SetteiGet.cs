@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using WebBrowserApp;
 
 namespace ReinsKensaku2011
 {
