@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 
 using HtmlAgilityPack;
 using System.Data.SqlServerCe;
@@ -824,7 +825,7 @@ namespace ReinsKensaku2011
                 if (next_data == false)
                 {
                     //終了処理
-                    this.pBar_Kensaku.Value = this.COUNT_BUKKEN_NO;
+                    this.pBar_Kensaku.Value = COUNT_BUKKEN_NO;
                     for (int i = 0; i < Browser1.Document.Links.Count; i++)
                     {
                         if (Browser1.Document.Links[i].InnerText != null)

@@ -155,9 +155,8 @@ namespace ReinsKensaku2011
                                 element.Attribute("class") != null &&
                                 element.Attribute("class").Value == "bukkenName-height"
                                 )
-                             let child_element = element.Descendants(ns + "div")
+                             from child_element in element.Descendants(ns + "div")
                              select child_element;
-            elements10 = elements10.SelectMany(x => x);
 
             int iCountitems = elements10.Count();
 
@@ -203,9 +202,8 @@ namespace ReinsKensaku2011
                                     element.Attribute("class") != null &&
                                     element.Attribute("class").Value == "reinsColor detail-height"
                                 )
-                             let child_element = element.Descendants(ns + "th")
+                             from child_element in element.Descendants(ns + "th")
                              select child_element;
-            elements10 = elements10.SelectMany(x => x);
 
             int iCountitems = elements10.Count();
             int ii;
@@ -253,9 +251,8 @@ namespace ReinsKensaku2011
                                 element.Attribute("class").Value == "reinsBackColor detail-height even"
                                 )
                             )
-                            let child_element = element.Descendants(ns + "td")
+                            from child_element in element.Descendants(ns + "td")
                             select child_element;
-            elements1 = elements1.SelectMany(x => x);
 
             int iCountitems = elements1.Count();
 
@@ -571,8 +568,7 @@ namespace ReinsKensaku2011
         /// </summary>
         public void end()
         {
-            // Writers are set to null after closing, so calling end a second time skips them; the
-            // rename below still runs every time.
+            // Writers are set to null after closing, so calling end a second time skips them.
             if (sr1 != null)
             {
                 sr1.Close();
@@ -600,11 +596,13 @@ namespace ReinsKensaku2011
                 sr4.Dispose();
                 sr4 = null;
             }
+            // CSV4 not opened (init failed) or already renamed: nothing to publish.
+            else return;
 
             // For a csvPath4 of "dir\\out.csv" and index 3, orgFile is "dir\\$out(3).csv" and
             // newFile is "dir\\out(3).csv".
-            string orgFile = Path.GetDirectoryName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")) + "\\" + '$' + Path.GetFileName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv"));
-            string newFile = Path.GetDirectoryName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")) + "\\" + Path.GetFileName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv"));
+            string orgFile = Path.Combine(Path.GetDirectoryName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")), '$' + Path.GetFileName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")));
+            string newFile = Path.Combine(Path.GetDirectoryName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")), Path.GetFileName(ReinsKensaku2011.Properties.Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")));
 
             if (System.IO.File.Exists(newFile) == true)
             {
@@ -612,8 +610,6 @@ namespace ReinsKensaku2011
                 System.IO.File.Delete(newFile);
             }
 
-            // Throws if the "$" file does not exist, so this rename relies on sr4 having been
-            // created.
             System.IO.File.Move(orgFile, newFile);
 
         }

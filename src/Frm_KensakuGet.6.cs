@@ -163,7 +163,6 @@ namespace ReinsKensaku2011
                 var o = 0;
                 foreach (var sta in m)
                 {
-                    o++;
                     // The element is matched by its serialized markup containing "mapInfoUrlDisp",
                     // so the match also succeeds if that text appears in another attribute.
                     if (m.ElementAt(o).ToString().Trim().IndexOf("mapInfoUrlDisp") != -1)
@@ -213,7 +212,7 @@ namespace ReinsKensaku2011
                             sr.Write("\"\"\n");
                         }
                     }
-
+                    o++;
                 }
             }
             catch
@@ -362,7 +361,6 @@ namespace ReinsKensaku2011
                 var o = 0;
                 foreach (var sta in m)
                 {
-                    o++;
                     if (m.ElementAt(o).ToString().Trim().IndexOf("mapInfoUrlDisp") != -1)
                     {
                         string tmpcharse = m.ElementAt(o).ToString().Trim();
@@ -399,7 +397,7 @@ namespace ReinsKensaku2011
                             sr.Write("\"\"\n");
                         }
                     }
-
+                    o++;
                 }
             }
             catch

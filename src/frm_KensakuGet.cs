@@ -37,7 +37,7 @@ namespace ReinsKensaku2011
         //定数=定数
         private string csv1Path = Settings.Default.csvPath1.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv");
         private string csv2Path = Settings.Default.csvPath2.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv");
-        private string csv4Path = Path.GetDirectoryName(Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")) + "\\$" + Path.GetFileName(Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv"));
+        private string csv4Path = Path.Combine(Path.GetDirectoryName(Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")), "$" + Path.GetFileName(Settings.Default.csvPath4.Replace(".csv", "(" + Frm_Start.KJ_idx + ").csv")));
         private string logPath = Settings.Default.logPath;
 
         //変数
@@ -91,6 +91,7 @@ namespace ReinsKensaku2011
         private int bukken_cnt = 0;
         private int bukken_no_cnt = 0;
         private int bukken_no_raretsu_cnt = 0;
+        private int bukken_soukensu = 0;
 
         private int click_bukken_no = 1;
         private int click_bukken_no_raretsu = 1;
