@@ -10,9 +10,12 @@ namespace System.Data.SqlServerCe
 {
     public class SqlCeConnection : IDisposable
     {
-        internal readonly SqliteConnection Inner;
+        internal readonly SqliteConnection Inner = new SqliteConnection();
+        readonly string connectionString;
 
-        public SqlCeConnection(string connectionString)
+        public SqlCeConnection(string connectionString) { this.connectionString = connectionString; }
+
+        public void Open()
         {
             var b = new DbConnectionStringBuilder { ConnectionString = connectionString };
             string path = b["Data Source"].ToString();
@@ -20,10 +23,10 @@ namespace System.Data.SqlServerCe
                 path = Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory,
                     path.Substring(15).TrimStart('\\', '/'));
             // SQL Server Compact does not create a missing database file on Open.
-            Inner = new SqliteConnection(new DbConnectionStringBuilder { { "Data Source", path.Replace('\\', Path.DirectorySeparatorChar) }, { "FailIfMissing", "True" } }.ConnectionString);
+            Inner.ConnectionString = new DbConnectionStringBuilder { { "Data Source", path.Replace('\\', Path.DirectorySeparatorChar) }, { "FailIfMissing", "True" } }.ConnectionString;
+            Inner.Open();
         }
 
-        public void Open() { Inner.Open(); }
         public void Close() { Inner.Close(); }
         public void Dispose() { Inner.Dispose(); }
         public SqlCeTransaction BeginTransaction() { return new SqlCeTransaction(Inner.BeginTransaction()); }
