@@ -192,7 +192,7 @@ namespace ReinsKensaku2011
             this.Controls.Add(this.label7);
             this.Controls.Add(this.Txt_Syousai2);
             // 上部は処理中の項目、残りに Load で追加するブラウザのタブを表示する
-            this.Padding = new System.Windows.Forms.Padding(0, 95, 0, 0);
+            this.Padding = new System.Windows.Forms.Padding(0, 100, 0, 0);
             this.Name = "Frm_KensakuGet";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "検索データ自動取得システムＤＴ";
