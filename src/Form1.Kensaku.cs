@@ -101,9 +101,6 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
-                sr.Write("\"" + "" + "\",");
-                sr.Write("\"" + "" + "\",");
-                sr.Write("\"" + "" + "\",");
                 // Cell indexes do not follow column numbers. Cell 10 goes to this column after
                 // many placeholder columns, so each cell-to-column mapping has to be kept on its
                 // own.

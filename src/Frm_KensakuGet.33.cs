@@ -90,7 +90,6 @@ namespace ReinsKensaku2011
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
-                sr.Write("\"\",");
                 // From here, page cells 10 through 28 fill consecutive columns with no gaps.
                 sr.Write("\"" + enumFlg_tokuchoBiko.ElementAt(10 ).Trim() + "\",");
                 sr.Write("\"" + enumFlg_tokuchoBiko.ElementAt(11 ).Trim() + "\",");
@@ -143,7 +142,6 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + enumFlg_tokuchoBiko.ElementAt(43 ).Trim() + "\",");
                 // This long run of empty fields covers columns the page does not supply. Its
                 // length must stay as it is for the columns at index 44 onward to line up.
-                sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");

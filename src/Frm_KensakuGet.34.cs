@@ -110,11 +110,6 @@ namespace ReinsKensaku2011
                     sr.Write("\"\",");
                     sr.Write("\"\",");
                     sr.Write("\"\",");
-                    sr.Write("\"\",");
-                    sr.Write("\"\",");
-                    sr.Write("\"\",");
-                    sr.Write("\"\",");
-                    sr.Write("\"\",");
                     // Cell indices pick up again at 9, so each written column does not match its
                     // cell index. Column order comes from the Write sequence, not from the index.
                     sr.Write("\"" + XmlList.ElementAt(9).Trim() + "\",");

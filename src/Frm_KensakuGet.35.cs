@@ -78,8 +78,9 @@ namespace ReinsKensaku2011
                 //最終確認日
                 sr.Write("\"" + element_list.ElementAt(10).Trim() + "\",");  //最終確認日
 
-                // Thirty-six empty columns for import fields this page does not supply. The count
+                // Thirty-seven empty columns for import fields this page does not supply. The count
                 // must match the import layout exactly, or every later column shifts.
+                sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");

@@ -68,10 +68,9 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + element_data.ElementAt(2).Trim() + "\",");
                 sr.Write("\"" + element_data.ElementAt(3).Trim() + "\",");
                 sr.Write("\"" + element_data.ElementAt(4).Trim() + "\",");
-                // This column is a fixed literal and not taken from the page. It sits between
-                // cells 4 and 5, so the output column count runs one ahead of the cell index from
-                // here on.
-                sr.Write("\"" + "来店不要または要相談（10）" + "\",");
+                // 成約年月日: a rental listing has none, so the column stays empty as in the other
+                // listing writers.
+                sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + element_data.ElementAt(5).Trim() + "\",");
                 // These thirteen empty quoted fields hold columns the import expects but this page
                 // does not fill. Removing or adding one moves every later column out of its fixed
@@ -269,7 +268,8 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + element_data.ElementAt(110).Trim() + "\",");
-                // Eight blank columns separate cell 110 from cell 111.
+                // Nine blank columns separate cell 110 from cell 111.
+                sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");

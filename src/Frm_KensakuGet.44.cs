@@ -79,7 +79,7 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + syouhin_joho.ElementAt<string>(12).Trim() + "\",");
                 sr.Write("\"" + syouhin_joho.ElementAt<string>(13).Trim() + "\",");
 
-                // This run of blank columns, through line 119, is sixty columns long. Its length
+                // This run of blank columns is forty-six columns long. Its length
                 // decides where cell 14 lands, so change it only together with whatever reads the
                 // column order.
                 sr.Write("\"" + "" + "\",");
@@ -132,8 +132,6 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
                 sr.Write("\"" + "" + "\",");
-                sr.Write("\"" + "" + "\",");
-                sr.Write("\"" +  "" + "\",");
 
                 
                 // Cell 14 is the only page value between the two long blank runs.

@@ -69,8 +69,9 @@ namespace ReinsKensaku2011
                 sr.Write("\"\",");                                       // 表示区分
                 sr.Write("\"" + query.ElementAt(8).Trim() + "\",");       // 所在地-マーク(定形) 
                 sr.Write("\"" + query.ElementAt(9).Trim() + "\",");       // 所在地-方書(部屋名称)
-                // This is a run of 45 empty columns, up to the write before cell 10. The count
+                // This is a run of 46 empty columns, up to the write before cell 10. The count
                 // must stay exact so that the cells after it land in their columns.
+                sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
