@@ -44,7 +44,7 @@ namespace ReinsKensaku2011
                     Settings.Default.IsUpgrated = true;
                 }
                 //内部データベースファイルは既定で、"アプリケーションデータ\EVNENIA.JP\検索データ自動取得システムＤＴ\ReinsKensakuDB.sdf"を使用する
-                string db_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\AGRIMO.JP\検索データ自動取得システムＤＴ\ReinsKensakuDB.sdf";
+                string db_path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AGRIMO.JP", "検索データ自動取得システムＤＴ", "ReinsKensakuDB.sdf");
                 // When the per-user database file exists it takes priority over the connection
                 // string shipped with the settings. AppData is the string every later database
                 // call uses, so it must be set before db_upgrade.
@@ -142,7 +142,7 @@ namespace ReinsKensaku2011
                         Settings.Default.Reset();
                         //初期化してしまったので、覚悟の上で(先程消してしまった)DB接続文字列を再設定する
 
-                        string p_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\AGRIMO.JP\検索データ自動取得システムＤＴ\ReinsKensakuDB.sdf";
+                        string p_path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AGRIMO.JP", "検索データ自動取得システムＤＴ", "ReinsKensakuDB.sdf");
                         if (File.Exists(p_path) == true)
                         {
                             Settings.Default.AppData = "Data Source=" + p_path;
@@ -232,9 +232,9 @@ namespace ReinsKensaku2011
                             }
                             GC.Collect();
 
-                            // "Nodata" skips only the CSV conversion; the PDF step and the file
+                            // "NoData" skips only the CSV conversion; the PDF step and the file
                             // deletion still run for this condition.
-                            if (Settings.Default.Error_Flg != "Nodata")
+                            if (Settings.Default.Error_Flg != "NoData")
                             {
                                 if (Settings.Default.CustumMode == "brirenia")
                                     Application.Run(new Frm_Henkan_Ext_brirenia());
@@ -359,7 +359,7 @@ namespace ReinsKensaku2011
                 //ただし、編集する際は一旦保存し 編集が完了したら戻る
 
                 string s_path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                string s_path2 = s_path + @"\日報検索データベース\";
+                string s_path2 = Path.Combine(s_path, "日報検索データベース") + Path.DirectorySeparatorChar;
 
                 // The two presets differ only in TimerKinou: "nk0" turns it off, "nk1" turns it
                 // on. Any other argument, or none, keeps the user's settings.
