@@ -35,13 +35,13 @@ namespace ReinsKensaku2011
             bool fFlg = false;
             try
             {
-                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(sParentName + "\\" +
+                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(sParentName + Path.DirectorySeparatorChar +
                     sFileName + sExtension);
                 for (int pageCounter = 1; pageCounter <= reader.NumberOfPages; pageCounter++)
                 {
                     iTextSharp.text.Document document = new iTextSharp.text.Document();
 
-                    string savePath = sParentName + "\\" + sFileName;
+                    string savePath = sParentName + Path.DirectorySeparatorChar + sFileName;
                     // File.Exists is false for a directory, so CreateDirectory runs on every page;
                     // it does nothing when the folder already exists.
                     if (!File.Exists(savePath))
@@ -62,7 +62,7 @@ namespace ReinsKensaku2011
                     // two-digit page number, e.g. page 3 of "X(2).pdf" becomes "X(2)_03.pdf"
                     // inside the folder "X(2)".
                     PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(
-                        savePath + "\\" + sFileName + "_" + pageCounter.ToString("D2") + strErr + sExtension, FileMode.Create));
+                        savePath + Path.DirectorySeparatorChar + sFileName + "_" + pageCounter.ToString("D2") + strErr + sExtension, FileMode.Create));
                     document.Open();
                     PdfContentByte cb = writer.DirectContent;
                     // The first page size is set and a page started before the real page size is
@@ -227,7 +227,7 @@ namespace ReinsKensaku2011
                 string csvData = Properties.Settings.Default.csvPath1;
                 string csvFolder = System.IO.Path.GetDirectoryName(csvData);
                 string csvBody = System.IO.Path.GetFileNameWithoutExtension(csvData);
-                string csvPath = csvFolder + "\\";
+                string csvPath = csvFolder + Path.DirectorySeparatorChar;
                 // The CSV for this search is the configured file name with "(KJ_idx)" inserted
                 // before the extension, e.g. "list.csv" with index 2 becomes "list(2).csv".
                 string csvFile = csvBody + "(" + Frm_Start.KJ_idx + ")" + ".csv";
@@ -247,7 +247,7 @@ namespace ReinsKensaku2011
                 if (Properties.Settings.Default.Chk_BuGaiyousyo == "ON")
                 {
                     // i is the first data row and j is the offset of the row that the next PDF
-                    // page should link to. Pages and rows are paired in enumeration order.
+                    // page should link to. Pages and rows are paired in path order.
                     int i = 3;
                     int j = 0;
                     string PDF = Properties.Settings.Default.Txt_BuGaiyousyo_Path;
@@ -255,9 +255,9 @@ namespace ReinsKensaku2011
                     string pdfName = System.IO.Path.GetFileNameWithoutExtension(PDF);
                     folder = pdfFolder;
 
-                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                                             pdfName + "(" + Frm_Start.KJ_idx + ")*",
-                                                            System.IO.SearchOption.AllDirectories);
+                                                            System.IO.SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal);
 
                     foreach (string file in pdfPath)
                     {
@@ -287,7 +287,7 @@ namespace ReinsKensaku2011
                             {
                                 // The link is relative to the PDF folder, and the workbook is
                                 // saved in that same folder so that the link resolves.
-                                string firstPath = file.Replace(pdfFolder + "\\", "");
+                                string firstPath = file.Replace(pdfFolder + Path.DirectorySeparatorChar, "");
                                 string HyperName = System.IO.Path.GetFileNameWithoutExtension(file);
 
                                 //画像ファイル概要に対して処理をしないで次に進む。
@@ -339,9 +339,9 @@ namespace ReinsKensaku2011
                     string pdfName = System.IO.Path.GetFileNameWithoutExtension(PDF);
                     folder = pdfFolder;
 
-                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                                             pdfName + "(" + Frm_Start.KJ_idx + ")*",
-                                                            System.IO.SearchOption.AllDirectories);
+                                                            System.IO.SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal);
 
                     foreach (string file in pdfPath)
                     {
@@ -365,7 +365,7 @@ namespace ReinsKensaku2011
                             //csvの行数以内のとき
                             if (i + j < dt.Rows.Count)
                             {
-                                string firstPath = file.Replace(pdfFolder + "\\", "");
+                                string firstPath = file.Replace(pdfFolder + Path.DirectorySeparatorChar, "");
                                 string HyperName = System.IO.Path.GetFileNameWithoutExtension(file);
 
                                 //画像ファイル概要に対して処理をしないで次に進む。
@@ -415,7 +415,7 @@ namespace ReinsKensaku2011
 
                     // Only photo folders directly under "<name>(KJ_idx)" are checked; each one is
                     // compared with every data row.
-                    var GazouPath = System.IO.Directory.EnumerateDirectories(GazouFolder + "\\" + GazouName + "(" + Frm_Start.KJ_idx + ")",
+                    var GazouPath = System.IO.Directory.EnumerateDirectories(GazouFolder + Path.DirectorySeparatorChar + GazouName + "(" + Frm_Start.KJ_idx + ")",
                                                             GazouName + "(" + Frm_Start.KJ_idx + ")*",
                                                             System.IO.SearchOption.TopDirectoryOnly);
 
@@ -426,7 +426,7 @@ namespace ReinsKensaku2011
                         {
                             for (int j = i; j < dt.Rows.Count; j++)
                             {
-                                string firstPath = file.Replace(GazouFolder + "\\", "");
+                                string firstPath = file.Replace(GazouFolder + Path.DirectorySeparatorChar, "");
                                 string HyperName = System.IO.Path.GetFileNameWithoutExtension(file);
 
                                 //物件番号コラムが存在しないときもスルー処理しないように追加
@@ -452,7 +452,7 @@ namespace ReinsKensaku2011
                 if ((Properties.Settings.Default.Chk_BuGaiyousyo == "ON") || (Properties.Settings.Default.Chk_Zumen == "ON") || (Properties.Settings.Default.Chk_Gazou == "ON"))
                 {
                     //Excelファイル化
-                    if (ExcelWriter(dt, folder + "\\", csvBody + "(" + Frm_Start.KJ_idx + ")" + ".xlsx", 6))
+                    if (ExcelWriter(dt, folder + Path.DirectorySeparatorChar, csvBody + "(" + Frm_Start.KJ_idx + ")" + ".xlsx", 6))
                     {
                         fFlg = true;
                     }
@@ -501,52 +501,52 @@ namespace ReinsKensaku2011
                     switch (Frm_Start.KJ_idx)
                     {
                         case 1:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM1 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM1 + ".csv";
                             break;
                         case 2:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM2 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM2 + ".csv";
                             break;
                         case 3:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM3 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM3 + ".csv";
                             break;
                         case 4:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM4 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM4 + ".csv";
                             break;
                         case 5:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM5 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM5 + ".csv";
                             break;
                         case 6:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM6 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM6 + ".csv";
                             break;
                         case 7:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM7 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM7 + ".csv";
                             break;
                         case 8:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM8 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM8 + ".csv";
                             break;
                         case 9:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM9 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM9 + ".csv";
                             break;
                         case 10:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM10 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM10 + ".csv";
                             break;
                         case 11:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM11 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM11 + ".csv";
                             break;
                         case 12:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM12 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM12 + ".csv";
                             break;
                         case 13:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM13 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM13 + ".csv";
                             break;
                         case 14:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM14 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM14 + ".csv";
                             break;
                         case 15:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM15 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM15 + ".csv";
                             break;
                         case 16:
-                            csvData = Properties.Settings.Default.csvPath3 + "\\" + Properties.Settings.Default.kensaku_NM16 + ".csv";
+                            csvData = Properties.Settings.Default.csvPath3 + Path.DirectorySeparatorChar + Properties.Settings.Default.kensaku_NM16 + ".csv";
                             break;
                         default:
                             // An unknown index gives an empty path; GetDirectoryName then fails or
@@ -558,7 +558,7 @@ namespace ReinsKensaku2011
 
                 string csvFolder = System.IO.Path.GetDirectoryName(csvData);
                 string csvBody = System.IO.Path.GetFileNameWithoutExtension(csvData);
-                string csvPath = csvFolder + "\\";
+                string csvPath = csvFolder + Path.DirectorySeparatorChar;
                 string csvFile = csvBody + ".csv";
                 DataTable dt = new DataTable();
                 //CustumMode圧縮対応処理
@@ -596,9 +596,9 @@ namespace ReinsKensaku2011
                     string pdfName = System.IO.Path.GetFileNameWithoutExtension(PDF);
                     folder = pdfFolder;
 
-                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                    var pdfPath = System.IO.Directory.EnumerateFiles(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                                             pdfName + "(" + Frm_Start.KJ_idx + ")*",
-                                                            System.IO.SearchOption.AllDirectories);
+                                                            System.IO.SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal);
 
                     foreach (string file in pdfPath)
                     {
@@ -622,7 +622,7 @@ namespace ReinsKensaku2011
                             //csvの行数以内のとき
                             if (i + j < dt.Rows.Count)
                             {
-                                string firstPath = file.Replace(pdfFolder + "\\", "");
+                                string firstPath = file.Replace(pdfFolder + Path.DirectorySeparatorChar, "");
                                 string HyperName = System.IO.Path.GetFileNameWithoutExtension(file);
 
                                 //その行の図面フラグが有だったとき
@@ -660,7 +660,7 @@ namespace ReinsKensaku2011
                     string GazouName = System.IO.Path.GetFileNameWithoutExtension(Gazou);
                     folder = GazouFolder;
 
-                    var GazouPath = System.IO.Directory.EnumerateDirectories(GazouFolder + "\\" + GazouName + "(" + Frm_Start.KJ_idx + ")",
+                    var GazouPath = System.IO.Directory.EnumerateDirectories(GazouFolder + Path.DirectorySeparatorChar + GazouName + "(" + Frm_Start.KJ_idx + ")",
                                                             GazouName + "(" + Frm_Start.KJ_idx + ")*",
                                                             System.IO.SearchOption.TopDirectoryOnly);
 
@@ -671,7 +671,7 @@ namespace ReinsKensaku2011
                         {
                             for (int j = i; j < dt.Rows.Count; j++)
                             {
-                                string firstPath = file.Replace(GazouFolder + "\\", "");
+                                string firstPath = file.Replace(GazouFolder + Path.DirectorySeparatorChar, "");
                                 string HyperName = System.IO.Path.GetFileNameWithoutExtension(file);
 
                                 //物件番号が存在するとき
@@ -692,7 +692,7 @@ namespace ReinsKensaku2011
                 if ((Properties.Settings.Default.Chk_Zumen == "ON") || (Properties.Settings.Default.Chk_Gazou == "ON"))
                 {
                     //Excelファイル化
-                    if (ExcelWriter(dt, folder + "\\", csvBody + ".xlsx", 1))
+                    if (ExcelWriter(dt, folder + Path.DirectorySeparatorChar, csvBody + ".xlsx", 1))
                     {
                         fFlg = true;
                     }
@@ -897,7 +897,7 @@ namespace ReinsKensaku2011
                     string pdfName = System.IO.Path.GetFileNameWithoutExtension(PDF);
 
                     //画像ファイル化ディレクトリ削除
-                    var pdfPath1 = System.IO.Directory.EnumerateDirectories(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                    var pdfPath1 = System.IO.Directory.EnumerateDirectories(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                 pdfName + "(" + Frm_Start.KJ_idx + ")*",
                                 System.IO.SearchOption.TopDirectoryOnly);
 
@@ -916,7 +916,7 @@ namespace ReinsKensaku2011
                         pBar_Kensaku.Value = 20;
                         // EnumerateFiles is lazy, so the second loop below enumerates the folder
                         // again. The sources are deleted only after every one has been split.
-                        var pdfPath2 = System.IO.Directory.EnumerateFiles(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                        var pdfPath2 = System.IO.Directory.EnumerateFiles(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                         pdfName + "(" + Frm_Start.KJ_idx + ")*",
                                         System.IO.SearchOption.TopDirectoryOnly);
 
@@ -964,7 +964,7 @@ namespace ReinsKensaku2011
                     string pdfName = System.IO.Path.GetFileNameWithoutExtension(PDF);
                     
                     //画像ファイル化ディレクトリ削除
-                    var pdfPath1 = System.IO.Directory.EnumerateDirectories(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                    var pdfPath1 = System.IO.Directory.EnumerateDirectories(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                 pdfName + "(" + Frm_Start.KJ_idx + ")*",
                                 System.IO.SearchOption.TopDirectoryOnly);
 
@@ -979,7 +979,7 @@ namespace ReinsKensaku2011
                     if (Properties.Settings.Default.Btn_PDF_Syori == "2" || Properties.Settings.Default.Btn_PDF_Syori == "3")
                     {
                         pBar_Kensaku.Value = 40;
-                        var pdfPath2 = System.IO.Directory.EnumerateFiles(pdfFolder + "\\" + pdfName + "(" + Frm_Start.KJ_idx + ")",
+                        var pdfPath2 = System.IO.Directory.EnumerateFiles(pdfFolder + Path.DirectorySeparatorChar + pdfName + "(" + Frm_Start.KJ_idx + ")",
                                         pdfName + "(" + Frm_Start.KJ_idx + ")*",
                                         System.IO.SearchOption.TopDirectoryOnly);
 
