@@ -68,7 +68,6 @@ namespace ReinsKensaku2011
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
-                sr.Write("\"\",");
                 // From here on, the output position and the cell index no longer match. Each cell
                 // must stay paired with its own write.
                 sr.Write("\"" + strArray[6].Trim() + "\",");
@@ -125,6 +124,7 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + strArray[0x29].Trim() + "\",");
                 sr.Write("\"" + strArray[0x2a].Trim() + "\",");
                 sr.Write("\"" + strArray[0x2b].Trim() + "\",");
+                sr.Write("\"\",");
                 // A long run of placeholder columns that this page type never fills. Their count
                 // must be kept as it is, or the cells from 0x2c onward move to other columns.
                 sr.Write("\"\",");

@@ -156,7 +156,7 @@ namespace ReinsKensaku2011
                 sr.Write("\"\",");                                                                            //建物－一戸建て・地下
                 sr.Write("\"\",");                                                                            //都心２５ｋｍ
                 sr.Write("\"\",");                                                                            //最寄－駅から徒歩
-                // Six unlabeled blank columns come before the zoning field. Their count fixes
+                // Seven unlabeled blank columns come before the zoning field. Their count fixes
                 // where cell 50 lands.
                 sr.Write("\"\",");
                 sr.Write("\"\",");
@@ -164,8 +164,8 @@ namespace ReinsKensaku2011
                 sr.Write("\"\",");
                 sr.Write("\"\",");
                 sr.Write("\"\",");
+                sr.Write("\"\",");
                 sr.Write("\"" + syousai_ichiran_data.ElementAt(50).Trim() + "\",");                           //用途地域付属コード名称
-                sr.Write("\"\",");                                                                            //敷地権の種別
                 sr.Write("\"\",");                                                                            //土地権利
                 sr.Write("\"\",");                                                                            //設備・床下収納
                 sr.Write("\"" + syousai_ichiran_data.ElementAt(51).Trim() + "\",");                           //設備－エアコン付属コード名称
