@@ -63,12 +63,15 @@ namespace ReinsKensaku2011.Tests
                 {
                     var path = Answers.Count > 0 ? Answers.Dequeue() as string : null;
                     var d = Priv.Get(f, "owner") as FileDialog;
-                    if (d != null && path != null)
+                    if (d == null) continue;
+                    // Closed before Mono's folder listing thread ends, the dialog would get its late reply.
+                    ((Thread)Priv.Get(Priv.Get(d, "vfs"), "worker"))?.Join(5000);
+                    if (path != null)
                     {
                         d.FileName = path;
                         Priv.Set(d, "disable_form_closed_event", true);
                     }
-                    f.DialogResult = d != null && path != null ? DialogResult.OK : DialogResult.Cancel;
+                    f.DialogResult = path != null ? DialogResult.OK : DialogResult.Cancel;
                 }
             }
         }
