@@ -14,8 +14,9 @@ namespace ReinsKensaku2011.Tests
     {
         // Texts of the message boxes shown during the last Run.
         public static readonly List<string> Shown = new List<string>();
-        // Answers taken in turn by the modal dialogs: a DialogResult for a message box, a path for a file dialog.
-        // With none left a message box gets OK and a file dialog Cancel.
+        // Answers taken in turn by the modal dialogs: a DialogResult for a message box, a path for a file or folder dialog,
+        // an Action<Form> for another modal form (the program's own). With none left a message box gets OK and a
+        // file dialog Cancel.
         public static readonly Queue<object> Answers = new Queue<object>();
 
         // Runs body on a new STA thread; its modal dialogs are answered every 100 ms. After seconds its
@@ -57,22 +58,30 @@ namespace ReinsKensaku2011.Tests
                 if (type == "System.Windows.Forms.MessageBox+MessageBoxForm")
                 {
                     Shown.Add((string)Priv.Get(f, "msgbox_text"));
-                    f.DialogResult = Answers.Count > 0 ? (DialogResult)Answers.Dequeue() : DialogResult.OK;
+                    f.DialogResult = Answers.Count > 0 && Answers.Peek() is DialogResult ? (DialogResult)Answers.Dequeue() : DialogResult.OK;
                 }
                 else if (type == "System.Windows.Forms.CommonDialog+DialogForm" && f.Visible)
                 {
-                    var path = Answers.Count > 0 ? Answers.Dequeue() as string : null;
+                    var path = Answers.Count > 0 && Answers.Peek() is string ? (string)Answers.Dequeue() : null;
                     var d = Priv.Get(f, "owner") as FileDialog;
-                    if (d == null) continue;
-                    // Closed before Mono's folder listing thread ends, the dialog would get its late reply.
-                    ((Thread)Priv.Get(Priv.Get(d, "vfs"), "worker"))?.Join(5000);
-                    if (path != null)
+                    if (d == null)
                     {
-                        d.FileName = path;
-                        Priv.Set(d, "disable_form_closed_event", true);
+                        if (path != null) ((FolderBrowserDialog)Priv.Get(f, "owner")).SelectedPath = path;
+                    }
+                    else
+                    {
+                        // Closed before Mono's folder listing thread ends, the dialog would get its late reply.
+                        ((Thread)Priv.Get(Priv.Get(d, "vfs"), "worker"))?.Join(5000);
+                        if (path != null)
+                        {
+                            d.FileName = path;
+                            Priv.Set(d, "disable_form_closed_event", true);
+                        }
                     }
                     f.DialogResult = path != null ? DialogResult.OK : DialogResult.Cancel;
                 }
+                else if (f.Modal && Answers.Count > 0 && Answers.Peek() is Action<Form>)
+                    ((Action<Form>)Answers.Dequeue())(f);
             }
         }
     }
@@ -130,6 +139,8 @@ namespace ReinsKensaku2011.Tests
 
         public static object Get(string name) { return Item.GetValue(D, new object[] { name }); }
         public static void Set(string name, object value) { Item.SetValue(D, value, new object[] { name }); }
+        // Drops unsaved values: what a later start of the program would read.
+        public static void Reload() { Priv.Call(D, "Reload"); }
     }
 
     // Private members: an instance's, or a type's static ones when target is a Type.
