@@ -94,6 +94,9 @@ namespace ReinsKensaku2011
                 }
 
                 dataGridView1.DataSource = ds.Tables[0];
+                // Mono's grid makes no column for a byte[] field, so doctext is then bound by hand.
+                if (dataGridView1.Columns["doctext"] == null)
+                    dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "doctext", DataPropertyName = "doctext" });
                 // doctext stays in the bound table even though it is hidden, because the view and
                 // conversion handlers read the page bytes from this cell.
                 dataGridView1.Columns["doctext"].Visible = false;
