@@ -148,7 +148,7 @@ namespace ReinsKensaku2011
                         else if (k == "所在地")
                         {
                             s = (st.No_Todouhuken == "ON" ? "" : atai("所在地１")) + atai("所在地２") +
-                                (st.No_Banchi == "ON" ? Regex.Replace(atai("所在地３"), "(?:[0-9０-９]+(?:番地|番|号|[-－‐−])?)+$", "") : atai("所在地３"));
+                                (st.No_Banchi == "ON" ? Regex.Replace(atai("所在地３"), "[ 　]*(?:[0-9０-９]+(?:番地|番|号|[-－‐−])?)+$", "") : atai("所在地３"));
                             if (st.No_Space == "ON") s = s.Replace(" ", "").Replace("　", "");
                         }
                         else if (k.StartsWith("設備"))

@@ -849,8 +849,9 @@ namespace ReinsKensaku2011
                 objExcel.Quit();
 
                 // The COM reference is released only on success; on failure the catch calls Quit
-                // alone.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
+                // alone. The Excel stand-in (no Excel) is no COM object and has nothing to release.
+                if (System.Runtime.InteropServices.Marshal.IsComObject(objExcel))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
 
                 fFlg = true;
             }
