@@ -20,6 +20,18 @@ namespace ReinsKensaku2011
         /// </summary>
         public static bool fclose_status;
 
+        private int remain_time = 10; //自動実行までの秒数
+        private int mainte_count = 0; //メンテナンスモード切替のクリック数
+        private string pc_name, ip_addr, gw_addr, mac_addr;
+        //バージョンアップ問合せの暗号鍵（AES-128、UTF-8で16バイト）
+        private const string AesKey = "ReinsKensaku2011";
+        private const string AesIV = "KensakuDataDT_IV";
+
+        public Frm_Start()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 確定ボタンクリック時のイベント処理
         /// </summary>
@@ -829,6 +841,52 @@ namespace ReinsKensaku2011
             // Without this call the assignments above would last only for this process, and the
             // next start would load the old values.
             Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// 入力チェック
+        /// 「mode」が0の場合は実行に必要な項目すべて、1の場合は検索条件の設定に必要な項目を調べる。
+        /// </summary>
+        private bool inp_check(int mode)
+        {
+            string[] koumoku = { "認証画面URL", "利用者ID", "パスワード", "ログファイルの出力先パス名",
+                "CSV1の出力先パス名", "CSV2の出力先パス名", "CSV3の出力先パス名", "CSV4の出力先パス名", "CSV3の出力モード", "検索条件の実行間隔",
+                "物件概要書の出力先パス名", "図面の出力先パス名", "物件画像の出力先パス名" };
+            Control[] hissu = { Txt_HTTP, Txt_RiyousyaID, Txt_Password, Txt_logPath,
+                Txt_csvPath1, Txt_csvPath2, Txt_csvPath3, Txt_csvPath4, Cmb_CSV3_Mode, txt_jyoken_jikko_kankaku,
+                Chk_BuGaiyousyo.Checked ? Txt_BuGaiyousyo_Path : null, Chk_Zumen.Checked ? Txt_Zumen_Path : null, Chk_Gazou.Checked ? Txt_Gazou_Path : null };
+            for (int i = 0; i < (mode == 0 ? hissu.Length : 4); i++)
+            {
+                if (hissu[i] != null && hissu[i].Text == "")
+                {
+                    return inp_error(hissu[i], koumoku[i] + "を入力してください。");
+                }
+            }
+            if (mode == 0)
+            {
+                int kankaku;
+                if (!int.TryParse(txt_jyoken_jikko_kankaku.Text, out kankaku))
+                {
+                    return inp_error(txt_jyoken_jikko_kankaku, "検索条件の実行間隔は数字で入力してください。");
+                }
+                if (Chk_Out_Folder.Checked && !System.IO.Directory.Exists(Txt_csvPath3.Text))
+                {
+                    return inp_error(Txt_csvPath3, "CSV3の出力先フォルダを設定してください。");
+                }
+            }
+            return true;
+        }
+
+        // 入力エラーを知らせ、その項目のタブを開いて入力位置を合わせる
+        private bool inp_error(Control koumoku, string mess)
+        {
+            for (Control p = koumoku.Parent; p != null; p = p.Parent)
+            {
+                if (p is TabPage) tabControl1.SelectedTab = (TabPage)p;
+            }
+            MessageBox.Show(this, mess, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            koumoku.Focus();
+            return false;
         }
     }
 }
