@@ -20,7 +20,8 @@ namespace ReinsKensaku2011.Tests
         public static readonly Queue<object> Answers = new Queue<object>();
 
         // Runs body on a new STA thread; its modal dialogs are answered every 100 ms. After seconds its
-        // forms are closed and the run fails.
+        // forms are closed and the run fails. body disposes the forms it makes: under Mono a form left
+        // undisposed after its Load can make the test domain's unload time out (exit code 1).
         public static void Run(Action body, int seconds = 60)
         {
             Exception error = null;
