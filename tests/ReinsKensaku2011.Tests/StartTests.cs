@@ -30,7 +30,7 @@ namespace ReinsKensaku2011.Tests
         {
             Db.Fresh();
             Db.Exec("CREATE TABLE My_Log (no INTEGER)");
-            Ui.Run(() => Priv.Call(Program, "db_upgrade"));
+            Ui.Run(() => Assert.True((bool)Priv.Call(Program, "db_upgrade")));
             Assert.Single(Ui.Shown);
             Assert.Equal("2.3", Version());
         }
