@@ -15,7 +15,7 @@ namespace ReinsKensaku2011
 
         readonly Encoding encord = Encoding.GetEncoding("Shift_JIS");
 
-        // CSV3の列：CSV4の見出し名（同名の列は先頭のもの）。図面有無はCSV1の図マーク、所在地は所在地１～３から作る
+        // CSV3の列：CSV4の見出し名（同名の列は値の入っているもの）。図面有無はCSV1の図マーク、所在地は所在地１～３から作る
         static readonly string[] csv3_Koumoku = {
             "物件番号", "データ種類", "物件種別", "物件種目", "登録年月日", "更新年月日", "図面有無",
             "所在地", "マンション名", "建物名", "部屋番号", "価格", "坪単価", "㎡単価", "賃料", "成約価格", "成約賃料",
@@ -31,6 +31,9 @@ namespace ReinsKensaku2011
             "建築面積", "延べ面積", "新築中古区分", "バルコニー方向", "増改築", "交通２　沿線名", "交通３　沿線名",
             "その他交通手段", "最適用途", "地域地区", "容積率の制限内容", "その他法令上の制限", "再建築",
             "借地料", "借地期間", "管理形態", "管理会社名", "管理人状況", "取引状況", "想定利回り", "自社管理欄" };
+
+        // 見出しの列が空のときに読む列（賃貸の面積は使用部分面積にある）
+        static readonly Dictionary<string, string> daigae = new Dictionary<string, string> { { "間取", "間取１　間取" }, { "専有面積", "使用部分面積" } };
 
         public Frm_Henkan_Ext()
         {
@@ -136,7 +139,9 @@ namespace ReinsKensaku2011
                 for (int i = 1; i < csv4.Count; i++)
                 {
                     string[] row = csv4[i];
-                    Func<string, string> atai = k => { int c = Array.IndexOf(csv4[0], k); return c >= 0 && c < row.Length ? row[c] : ""; };
+                    Func<string, string> atai = null;
+                    atai = k => Enumerable.Range(0, Math.Min(csv4[0].Length, row.Length)).Where(c => csv4[0][c] == k).Select(c => row[c]).FirstOrDefault(s => s != "")
+                        ?? (daigae.ContainsKey(k) ? atai(daigae[k]) : "");
                     List<string> data = new List<string>();
                     foreach (string k in koumoku)
                     {

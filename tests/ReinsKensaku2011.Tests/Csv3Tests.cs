@@ -27,8 +27,8 @@ namespace ReinsKensaku2011.Tests
             for (int i = 0; i < options.Length; i += 2) Set(options[i], options[i + 1]);
             Frm_Start.KJ_idx = 3;
             File.WriteAllText(Path.Combine(dir, "c1(3).csv"), "\"検索３\"\n\n\"売土地\"\n\"種別\",\"属性\",\"物件番号\"\n\"土地\",\"図・概\",\"1001\"\n\"土地\",\"概\",\"1002\"\n", Sjis);
-            File.WriteAllText(Path.Combine(dir, "c4(3).csv"), "\"物件番号\",\"所在地１\",\"所在地２\",\"所在地３\",\"価格\"\n" +
-                "\"1001\",\"東京都\",\"千代田区\",\"丸の内　一丁目 1-2\",\"5000\"\n\"1002\",\"大阪府\",\"北区\",\"梅田３丁目\"\n", Sjis);
+            File.WriteAllText(Path.Combine(dir, "c4(3).csv"), "\"物件番号\",\"所在地１\",\"所在地２\",\"所在地３\",\"価格\",\"間取\",\"間取１　間取\",\"管理費\",\"管理費\",\"使用部分面積\",\"専有面積\"\n" +
+                "\"1001\",\"東京都\",\"千代田区\",\"丸の内　一丁目 1-2\",\"5000\",\"\",\"3LDK\",\"\",\"12000\",\"60.5\",\"\"\n\"1002\",\"大阪府\",\"北区\",\"梅田３丁目\"\n", Sjis);
         }
 
         static string[] Fields(string line) { return line.Substring(1, line.Length - 2).Split(new[] { "\",\"" }, System.StringSplitOptions.None); }
@@ -43,7 +43,9 @@ namespace ReinsKensaku2011.Tests
             var head = Fields(lines[2]);
             Assert.Equal(69, head.Length);
             Assert.Equal(new[] { "物件番号", "図面有無", "所在地", "価格" }, new[] { head[0], head[6], head[7], head[11] });
-            Assert.Equal(new[] { "1001", "有", "東京都千代田区丸の内　一丁目 1-2", "5000" }, new[] { 0, 6, 7, 11 }.Select(i => Fields(lines[3])[i]));
+            Assert.Equal(new[] { "専有面積", "間取", "管理費" }, new[] { head[25], head[27], head[50] });
+            // of the same-named columns the filled one; 間取 from 間取１　間取, 専有面積 from 使用部分面積
+            Assert.Equal(new[] { "1001", "有", "東京都千代田区丸の内　一丁目 1-2", "5000", "60.5", "3LDK", "12000" }, new[] { 0, 6, 7, 11, 25, 27, 50 }.Select(i => Fields(lines[3])[i]));
             Assert.Equal(new[] { "1002", "無", "大阪府北区梅田３丁目", "" }, new[] { 0, 6, 7, 11 }.Select(i => Fields(lines[4])[i]));
             Assert.Equal("", Cfg.Get("Error_Flg"));
             Assert.Contains("CSV3ファイルへの変換処理が正常に行われました。", File.ReadAllText(Path.Combine(dir, "log.txt"), Sjis));
