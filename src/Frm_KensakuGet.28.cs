@@ -94,9 +94,9 @@ namespace ReinsKensaku2011
                 sr.Write("\"" + elist.ElementAt(39).Trim() + "\",");
                 sr.Write("\"" + elist.ElementAt(40).Trim() + "\",");
                 sr.Write("\"" + elist.ElementAt(41).Trim() + "\",");
-                sr.Write("\"" + elist.ElementAt(42).Trim() + "\",");
-                // Second blank column. Output columns now run two ahead of source indices.
+                // Second blank column, under バルコニー方向. From cell 42 (［１］) output columns run two ahead of source indices.
                 sr.Write("\"\",");
+                sr.Write("\"" + elist.ElementAt(42).Trim() + "\",");
                 sr.Write("\"" + elist.ElementAt(43).Trim() + "\",");
                 sr.Write("\"" + elist.ElementAt(44).Trim() + "\",");
                 sr.Write("\"" + elist.ElementAt(45).Trim() + "\",");

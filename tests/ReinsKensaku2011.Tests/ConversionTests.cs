@@ -153,7 +153,7 @@ namespace ReinsKensaku2011.Tests
             Assert.Equal(new[] { "c1(2).csv", "c2(2).csv", "c4(2).csv", "log.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
         }
 
-        // CSV4 rows of the kinds whose padding was mended stand column for column under the header.
+        // CSV4 rows of the kinds whose padding was mended stand column for column under the header, and CSV2 agrees with CSV4.
         [Theory]
         [InlineData("売物件", "戸建")]
         [InlineData("売物件", "マン")]
@@ -161,12 +161,16 @@ namespace ReinsKensaku2011.Tests
         [InlineData("成約売物件", "外全")]
         [InlineData("成約売物件", "外一")]
         [InlineData("賃貸物件", "マン")]
+        [InlineData("成約賃貸物件", "マン")]
         public void Csv4RowsLineUpWithHeader(string kind, string type)
         {
             Assert.Equal(new[] { true }, Convert(true, DetailPage(kind, type, "13101123456")));
             var c4 = Rows("c4(2).csv");
             Assert.Equal(c4[0].Length, c4[1].Length);
             Assert.Equal(new[] { kind, "13101", "123456" }, new[] { c4[1][0], c4[1][c4[1].Length - 2], c4[1][c4[1].Length - 1] });
+            var c2 = Rows("c2(2).csv").SkipWhile(r => r[0] != "データ種類").ToList();
+            int b2 = Array.IndexOf(c2[0], "バルコニー方向"), b4 = Array.IndexOf(c4[0], "バルコニー方向");
+            if (b2 >= 0) Assert.Equal(new[] { c4[1][b4], c4[1][b4 + 1] }, new[] { c2[1][b2], c2[1][b2 + 1] });
         }
 
         // setsubi_hankaku and setsubi_no_kaigyou shorten runs of spaces and drop line breaks in 設備・条件.
