@@ -589,7 +589,7 @@ namespace ReinsKensaku2011
                 //図面
                 if (Properties.Settings.Default.Chk_Zumen == "ON")
                 {
-                    int i = 3;
+                    int i = Properties.Settings.Default.No_Header == "ON" ? 1 : 3;
                     int j = 0;
                     string PDF = Properties.Settings.Default.Txt_Zumen_Path;
                     string pdfFolder = System.IO.Path.GetDirectoryName(PDF);
@@ -654,7 +654,7 @@ namespace ReinsKensaku2011
                 //画像
                 if (Properties.Settings.Default.Chk_Gazou == "ON")
                 {
-                    int i = 3;
+                    int i = Properties.Settings.Default.No_Header == "ON" ? 1 : 3;
                     string Gazou = Properties.Settings.Default.Txt_Gazou_Path;
                     string GazouFolder = System.IO.Path.GetDirectoryName(Gazou);
                     string GazouName = System.IO.Path.GetFileNameWithoutExtension(Gazou);

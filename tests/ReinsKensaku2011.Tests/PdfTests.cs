@@ -41,12 +41,12 @@ namespace ReinsKensaku2011.Tests
         }
 
         // CSV1 and CSV3 of the search: the drawing mark (図 / 有) on rows 1 and 3 of three, or on every row of n
-        void Csvs(int n = 3)
+        void Csvs(int n = 3, bool title = true)
         {
             var rows = Enumerable.Range(1, n).Select(i => n > 3 || i != 2).ToList();
             File.WriteAllText(Path.Combine(dir, "c1(1).csv"), "\"検索１\"\n\n\"売土地\"\n\"種別\",\"属性\",\"物件番号\"\n" +
                 string.Concat(rows.Select((z, i) => "\"土地\",\"" + (z ? "図・概" : "概") + "\",\"" + (1001 + i) + "\"\n")), Sjis);
-            File.WriteAllText(Path.Combine(dir, "c3(1).csv"), "\"検索１\"\n\"2024/01/01\"\n\"物件番号\",\"b\",\"c\",\"d\",\"e\",\"f\",\"図面有無\",\"h\"\n" +
+            File.WriteAllText(Path.Combine(dir, "c3(1).csv"), (title ? "\"検索１\"\n\"2024/01/01\"\n" : "") + "\"物件番号\",\"b\",\"c\",\"d\",\"e\",\"f\",\"図面有無\",\"h\"\n" +
                 string.Concat(rows.Select((z, i) => "\"" + (1001 + i) + "\",\"\",\"\",\"\",\"\",\"\",\"" + (z ? "有" : "無") + "\",\"x\"\n")), Sjis);
         }
 
@@ -87,6 +87,22 @@ namespace ReinsKensaku2011.Tests
             Assert.Equal(new[] { "C4 " + string.Format(link, 1), "C6 " + string.Format(link, 2) }, Formulas("c1(1).xlsx"));
             Assert.Equal(new[] { "H4 " + string.Format(link, 1), "H6 " + string.Format(link, 2) }, Formulas("c3(1).xlsx"));
             Assert.Contains("Excelシートにハイパーリンクを張り付ける処理が正常に行われました。", File.ReadAllText(Path.Combine(dir, "log.txt"), Sjis));
+        }
+
+        // 見出し行なし: CSV3 starts with its heading row, so both link passes start at the row after it.
+        [Fact]
+        public void NoHeaderLinksFromFirstRow()
+        {
+            Setup("3", 2);
+            Set("No_Header", "ON");
+            Set("Chk_Gazou", "ON");
+            Set("Txt_Gazou_Path", Path.Combine(dir, "gazou.jpg"));
+            Directory.CreateDirectory(Path.Combine(dir, "gazou(1)", "gazou(1)_1001"));
+            Csvs(3, false);
+            Run();
+            string link = "HYPERLINK(\"zumen(1)/zumen(1)/zumen(1)_0{0}.pdf\", \"zumen(1)_0{0}\")";
+            Assert.Equal(new[] { "H2 " + string.Format(link, 1), "I2 HYPERLINK(\"gazou(1)/gazou(1)_1001\", \"gazou(1)_1001\")", "H4 " + string.Format(link, 2) },
+                Formulas("c3(1).xlsx"));
         }
 
         // A source of more than 10 pages is split with "_Err" names, and only its first 10 pages are linked.
