@@ -341,7 +341,7 @@ namespace ReinsKensaku2011
                     where ((e2.Attribute("class") != null) && (e2.Attribute("class").Value.Trim() == "TableSubCategoryDetail"))
                     from e3 in e2.Descendants(ns + "td")
                     where ((e3.Attribute("class") != null) && ((e3.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (e3.Attribute("class").Value.Trim() != "tdHeight1") && ((e3.Attribute("class").Value.Trim() == "reinsBackColor") || (e3.Attribute("class").Value.Trim() == "reinsBackColor1"))))
-                    select e3.Value;
+                    select e3.Value.Replace("\"", "\"\"");
 
 
                 //データ出力
