@@ -257,7 +257,7 @@ namespace ReinsKensaku2011 {
                  where (t.Attribute("class") != null) && (t.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")
                      && (t.Attribute("class").Value.Trim() != "tdHeight1")
                      && ((t.Attribute("class").Value.Trim() == "reinsBackColor") || (t.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                 select t.Value);
+                 select t.Value.Replace("\"", "\"\""));
 
                 // The query is deferred and is not a list. Each ElementAt call re-runs it from the
                 // start and walks to the index. The whole page is therefore scanned once per
