@@ -31,7 +31,7 @@ namespace ReinsKensaku2011
                                                    .Where(e => (e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "TableSubCategoryDetail"))
                                                    .Descendants(this.ns + "td")
                                                    .Where(e => ((e.Attribute("class") != null) && ((e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (e.Attribute("class").Value.Trim() != "tdHeight1"))) && ((e.Attribute("class").Value.Trim() == "reinsBackColor") || (e.Attribute("class").Value.Trim() == "reinsBackColor1")))
-                                                   .Select(e => e.Value);
+                                                   .Select(e => e.Value.Replace("\"", "\"\""));
 
                 // Indices 0 through 232 are read, so the page must yield at least 233 matching
                 // cells. With fewer, ElementAt throws ArgumentOutOfRangeException partway through
