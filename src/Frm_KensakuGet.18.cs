@@ -45,9 +45,10 @@ namespace ReinsKensaku2011
                     e.Attribute("class").Value.Trim() != "tdHeight1" &&
                    (e.Attribute("class").Value.Trim() == "reinsBackColor" ||
                     e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                          select e.Value;
+                          select e.Value.Replace("\"", "\"\"");
 
-                // Values are only trimmed and wrapped in double quotes. Every field, including the
+                // Values have double quotes doubled, then are trimmed and wrapped in double
+                // quotes. Every field, including the
                 // last, ends with a comma, and no line break is written here.
                 sr.Write("\"" + SYOUSAI.ElementAt(0).Trim() + "\",");
                 sr.Write("\"" + SYOUSAI.ElementAt(1).Trim() + "\",");
