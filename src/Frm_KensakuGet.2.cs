@@ -124,11 +124,11 @@ namespace ReinsKensaku2011
                                     // Each photo slot is copied only when a cache entry for that
                                     // num exists and the current page also links to that num. This
                                     // keeps a cached image from an earlier property from being
-                                    // saved under this one. The num=1 check also matches num=10,
-                                    // 11 and so on, so a later entry can overwrite _1.jpg.
-                                    // File.Copy with overwrite set lets this happen without
-                                    // throwing.
-                                    if (gp.lpszSourceUrlName.IndexOf("/reinsip/in0300/in030001_outputGazou.do?num=1") >= 0)
+                                    // saved under this one. The num=1 check leaves out num=10,
+                                    // so that entry does not overwrite _1.jpg.
+                                    // File.Copy with overwrite set replaces an existing file
+                                    // without throwing.
+                                    if (gp.lpszSourceUrlName.IndexOf("/reinsip/in0300/in030001_outputGazou.do?num=1") >= 0 && gp.lpszSourceUrlName.IndexOf("/reinsip/in0300/in030001_outputGazou.do?num=10") < 0)
                                     {
                                         if (LinkHtml.IndexOf("goodsImagePopup('/reinsip/in0300/in030001_outputGazou.do?num=1") >= 0)
                                         {
