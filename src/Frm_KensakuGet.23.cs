@@ -33,7 +33,7 @@ namespace ReinsKensaku2011
                                             from e in d.Descendants(ns + "td")
                                             where (e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (e.Attribute("class").Value.Trim() != "tdHeight1") &&
                                                   ((e.Attribute("class").Value.Trim() == "reinsBackColor") || (e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                            select e.Value;
+                                            select e.Value.Replace("\"", "\"\"");
                 // The query is lazy, so each ElementAt runs it again from the first cell. A page
                 // with fewer than 192 matching cells throws ArgumentOutOfRangeException at the
                 // first missing index, and the catch turns it into false.
