@@ -44,7 +44,7 @@ namespace ReinsKensaku2011
                            (element.Attribute("class").Value.Trim() == "reinsBackColor") ||
                            (element.Attribute("class").Value.Trim() == "reinsBackColor1"))
                            && (element.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (element.Attribute("class").Value.Trim() != "tdHeight1")
-                     select (element.Value);
+                     select (element.Value.Replace("\"", "\"\""));
 
 
                 // A cell missing at any index throws ArgumentOutOfRangeException from ElementAt.
