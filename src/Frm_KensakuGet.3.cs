@@ -917,58 +917,57 @@ namespace ReinsKensaku2011
         {
             try
             {
-                // Each check reads the tab count after earlier removals. Whether later tabs are
-                // removed depends on how many remain at that point, not on how many there were at
-                // the start.
+                // Each check reads the tab count after earlier removals, so every tab but the
+                // first is closed.
                 if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage2);
                     Browser2.Dispose();
                     TabPage2.Dispose();
                 }
-                if (TabControl.TabCount >= 3)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage3);
                     Browser3.Dispose();
                     TabPage3.Dispose();
                 }
-                if (TabControl.TabCount >= 4)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage4);
                     Browser4.Dispose();
                     TabPage4.Dispose();
                 }
-                if (TabControl.TabCount >= 5)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage5);
                     Browser5.Dispose();
                     TabPage5.Dispose();
                 }
-                if (TabControl.TabCount >= 6)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage6);
                     Browser6.Dispose();
                     TabPage6.Dispose();
                 }
-                if (TabControl.TabCount >= 7)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage7);
                     Browser7.Dispose();
                     TabPage7.Dispose();
                 }
-                if (TabControl.TabCount >= 8)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage8);
                     Browser8.Dispose();
                     TabPage8.Dispose();
                 }
-                if (TabControl.TabCount >= 9)
+                if (TabControl.TabCount >= 2)
                 {
                     TabControl.Controls.Remove(TabPage9);
                     Browser9.Dispose();
                     TabPage9.Dispose();
                 }
-                if (TabControl.TabCount >= 10)           
+                if (TabControl.TabCount >= 2)           
                 {
                     TabControl.Controls.Remove(TabPage10);
                     Browser10.Dispose();
