@@ -42,12 +42,13 @@ namespace ReinsKensaku2011
                      e2.Attribute("class").Value.Trim() != "tdHeight1" &&
                      (e2.Attribute("class").Value.Trim() == "reinsBackColor" ||
                      e2.Attribute("class").Value.Trim()  == "reinsBackColor1")
-                    select e2.Value
+                    select e2.Value.Replace("\"", "\"\"")
                     ;
 
                     // Every field is written as a quote, the trimmed cell text, a quote and a
                     // comma, including the last field. No line break is written here, so the
-                    // caller must end the row. Cell text is written as is, between the quotes. If
+                    // caller must end the row. Cell text is written between the quotes, with each
+                    // double quote in it doubled by the query above. If
                     // there are fewer matched cells than an index asks for, ElementAt throws, the
                     // catch returns false, and any fields already written stay in the stream.
                     sr.Write("\"" + XmlList.ElementAt(0).Trim() + "\",");
@@ -378,7 +379,7 @@ namespace ReinsKensaku2011
                     sr.Write("\"\",");
 
                     // Only this field is passed through henkan_hukusuu_space, and that happens
-                    // after Trim. Every other field is written as trimmed text only.
+                    // after Trim. Every other field is written as trimmed, quote-doubled text only.
                     sr.Write("\"" + henkan_hukusuu_space(XmlList.ElementAt(COUNT_BUKKEN_NO + 71).Trim()) + "\",");
                     sr.Write("\"" + XmlList.ElementAt(COUNT_BUKKEN_NO + 72).Trim() + "\",");
                     sr.Write("\"" + XmlList.ElementAt(COUNT_BUKKEN_NO + 73).Trim() + "\",");
