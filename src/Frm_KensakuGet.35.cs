@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                     cell.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" &&
                     cell.Attribute("class").Value.Trim() != "tdHeight1" &&
                     (cell.Attribute("class").Value.Trim() == "reinsBackColor" || cell.Attribute("class").Value.Trim() == "reinsBackColor1")
-                    select cell.Value;
+                    select cell.Value.Replace("\"", "\"\"");
 
 
 
