@@ -31,7 +31,7 @@ namespace ReinsKensaku2011 {
                                             where d.Attribute("class") != null && d.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" &&
                                             d.Attribute("class").Value.Trim() != "tdHeight1" &&
                                                 (d.Attribute("class").Value.Trim() == "reinsBackColor" || d.Attribute("class").Value.Trim() == "reinsBackColor1")
-                                            select d.Value;
+                                            select d.Value.Replace("\"", "\"\"");
                 //保存処理
                 sr.Write("\"" + bdata.ElementAt(00).Trim() + "\","); //処理区分
                 // Each column is written as a quoted field followed by a comma, with the cell text
