@@ -40,7 +40,7 @@ namespace ReinsKensaku2011 {
                        e.Attribute("class").Value.Trim() != "tdHeight1" &&
                  (e.Attribute("class").Value.Trim() == "reinsBackColor" ||
                        e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                     .Select(e => e.Value);
+                                     .Select(e => e.Value.Replace("\"", "\"\""));
 
                 //1.不動産番号
                 sr.Write("\"" + rr01.ElementAt(00).Trim() + "\",");
