@@ -37,7 +37,7 @@ namespace ReinsKensaku2011
                                  where (t.Attribute("class") != null) && (t.Attribute("class").Value.Trim() == "TableSubCategoryDetail")
                                  from d in t.Descendants(this.ns + "td")
                                  where (((d.Attribute("class") != null) && (d.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (d.Attribute("class").Value.Trim() != "tdHeight1")) && ((d.Attribute("class").Value.Trim() == "reinsBackColor") || (d.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                 select d.Value;
+                                 select d.Value.Replace("\"", "\"\"");
                 // The highest index read below is 0xa9, so the page must yield at least 170 cells.
                 // With fewer cells, the read that goes past the end throws
                 // IndexOutOfRangeException and the method returns false. Extra cells beyond 169
