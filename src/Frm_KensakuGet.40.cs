@@ -45,7 +45,7 @@ namespace ReinsKensaku2011 {
                         (e3.Attribute("class").Value.Trim() == "reinsBackColor" ||
                          e3.Attribute("class").Value.Trim() == "reinsBackColor1")
 
-                  select e3.Value;
+                  select e3.Value.Replace("\"", "\"\"");
 
                 // The fixed indexes need at least 231 matching cells (0 through 230). A page with
                 // fewer cells makes ElementAt throw ArgumentOutOfRangeException partway through
