@@ -31,7 +31,7 @@ namespace ReinsKensaku2011
                         .Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() == "TableSubCategoryDetail")
                         .Descendants(ns + "td")
                         .Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && e.Attribute("class").Value.Trim() != "tdHeight1" && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                          select e.Value;
+                                          select e.Value.Replace("\"", "\"\"");
 
                 // Column order is fixed by the export layout. Every write, including each blank
                 // one, is one column, and each ends with a comma, so the row also ends with a
