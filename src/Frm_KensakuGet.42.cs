@@ -52,12 +52,12 @@ namespace ReinsKensaku2011
                                         )
 
                                     )
-                                    .Select(e => e.Value);
+                                    .Select(e => e.Value.Replace("\"", "\"\""));
 
 
                 // Each field is written as a double-quoted value followed by a comma, including
                 // the last field. Nothing in this method ends the row, so the line break must come
-                // from the caller. Cell text is trimmed but otherwise written as it is.
+                // from the caller. Cell text is trimmed, and any double quote in it is doubled.
                 sr.Write("\"" + n1.ElementAt(0).Trim() + "\",");
                 sr.Write("\"" + n1.ElementAt(1).Trim() + "\",");
                 sr.Write("\"" + n1.ElementAt(2).Trim() + "\",");
