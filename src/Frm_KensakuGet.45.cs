@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                     from td in table.Descendants(ns + "td")
                     where td.Attribute("class") != null && (td.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory"
                       && td.Attribute("class").Value.Trim() != "tdHeight1" && (td.Attribute("class").Value.Trim() == "reinsBackColor" || td.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                    select td.Value;
+                    select td.Value.Replace("\"", "\"\"");
                 
                 // 管理情報
                 sr.Write("\"" + query.ElementAt(0).Trim() + "\",");       // 登録年月日
