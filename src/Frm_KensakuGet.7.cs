@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                                 e.Attribute("class").Value.Trim() != "tdHeight1" &&
                                 (e.Attribute("class").Value.Trim() == "reinsBackColor" ||
                                 e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                       select e.Value;
+                       select e.Value.Replace("\"", "\"\"");
 
 
                 // Writes one quoted field per call, each followed by a comma, so the row ends with
