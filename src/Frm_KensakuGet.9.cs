@@ -14,8 +14,8 @@ namespace ReinsKensaku2011 {
     public partial class Frm_KensakuGet : Form {
         /// <summary>
         /// This appends one listing as quoted fields, each ending in a comma, including the last
-        /// one. Values are trimmed but embedded double quotes are not escaped. A cell containing
-        /// '"' or a line break will therefore split the field when the file is read back. The
+        /// one. Values are trimmed and embedded double quotes are doubled, so each cell stays a
+        /// single field when the file is read back. The
         /// caller owns sr and must end the row itself. It returns true only when every field was
         /// written.
         /// </summary>
@@ -35,7 +35,7 @@ namespace ReinsKensaku2011 {
                                                       select e).Descendants(ns + "td")
                                                  where e.Attribute("class") != null && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && e.Attribute("class").Value.Trim() != "tdHeight1"
                                                  && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1")
-                                                 select e.Value;
+                                                 select e.Value.Replace("\"", "\"\"");
                 // 施設情報
                 //// No 番号 fid004.dbo.bmp0055.bk_no
                 sr.Write("\"" + ary.ElementAt(0).Trim() + "\",");
