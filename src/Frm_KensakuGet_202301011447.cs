@@ -39,7 +39,7 @@ namespace ReinsKensaku2011
                            && e.Attribute("class").Value.Trim() != "tdHeight1"
                            && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1")
                           )
-                       .Select(e => e.Value);
+                       .Select(e => e.Value.Replace("\"", "\"\""));
 
                 // Indexes into rows are positions in the filtered cell sequence, not column
                 // numbers in the output. Cells are numbered in document order across every detail
