@@ -755,12 +755,18 @@ namespace ReinsKensaku2011
                         // F6.
                         if (i >= 2 && cols < 60)
                         {
-                            dr[i + 3] = row[i];
+                            if (i + 3 < dt.Columns.Count)
+                            {
+                                dr[i + 3] = row[i];
+                            }
                         }
                         //物件番号が2列下がった！
                         else if (i >= dummyUkeNo && cols >= 60)
                         {
-                            dr[i + 2] = row[i];
+                            if (i + 2 < dt.Columns.Count)
+                            {
+                                dr[i + 2] = row[i];
+                            }
                         }
                         else
                         {
@@ -937,11 +943,11 @@ namespace ReinsKensaku2011
                             }
                         }
 
-                        // The source PDFs are deleted even when a split failed.
+                        // The source PDFs are deleted only when every split succeeded.
                         foreach (string file in pdfPath2)
                         {
                             //存在するとき
-                            if (System.IO.File.Exists(file))
+                            if (pFlg && System.IO.File.Exists(file))
                             {
                                 System.IO.File.Delete(file);
                             }
@@ -1003,7 +1009,7 @@ namespace ReinsKensaku2011
                         foreach (string file in pdfPath2)
                         {
                             //存在するとき
-                            if (System.IO.File.Exists(file))
+                            if (pFlg && System.IO.File.Exists(file))
                             {
                                 System.IO.File.Delete(file);
                             }
@@ -1044,7 +1050,10 @@ namespace ReinsKensaku2011
             }
             catch
             {
-                sr1_log.WriteLine(DateTime.Now + ": (" + Frm_Start.KJ_idx + ") ＰＤＦ＆物件画像ファイルの処理でエラーが発生しました。");
+                if (sr1_log != null)
+                {
+                    sr1_log.WriteLine(DateTime.Now + ": (" + Frm_Start.KJ_idx + ") ＰＤＦ＆物件画像ファイルの処理でエラーが発生しました。");
+                }
                 MessageBox.Show(this, "ＰＤＦ＆物件画像ファイルの処理でエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 //通常フォームのErr_Flgを呼び出しプログラム終了し処理を無効にする
