@@ -1093,10 +1093,12 @@ namespace ReinsKensaku2011
             {
                 // navi_cnt must be 100 before the click, because the resulting page load is what
                 // triggers the save in Browser1_DocumentCompleted.
-                navi_cnt = 100;
                 // GetElementById returns null if the page has no "kensuKakuninBtn", for example
                 // when the main tab is no longer on the search form.
-                Browser1.Document.GetElementById(@"kensuKakuninBtn").InvokeMember(@"click");
+                HtmlElement kakuninBtn = Browser1.Document.GetElementById(@"kensuKakuninBtn");
+                if (kakuninBtn == null) { return; }
+                navi_cnt = 100;
+                kakuninBtn.InvokeMember(@"click");
             }
         }
 
@@ -1185,6 +1187,7 @@ namespace ReinsKensaku2011
             catch (Exception)
             {
                 mtsntr.Rollback();
+                return lorsatra;
             }
             finally
             {
