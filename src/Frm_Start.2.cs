@@ -886,13 +886,17 @@ namespace ReinsKensaku2011
                         }
                     }
                 }
+                result = true;
+            }
+            catch
+            {
+                result = false;
             }
             finally
             {
                 //***Finally処理
                 c1.Close();
                 Properties.Settings.Default.Save();
-                result = true;
             }
 
             return result;
