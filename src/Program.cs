@@ -28,6 +28,7 @@ namespace ReinsKensaku2011
         [STAThread]
         static void Main()
         {
+            bool started = false;
             try
             {
                 Application.EnableVisualStyles();
@@ -187,6 +188,7 @@ namespace ReinsKensaku2011
                     // forms' browser controls read. Every path out of the run then passes through
                     // end_point to undo both.
                     start_point();
+                    started = true;
 
                     Application.Run(new Frm_Start());
 
@@ -281,6 +283,8 @@ namespace ReinsKensaku2011
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (started)
+                    end_point();
                 // The message text is compared literally, so this recovery only happens under a
                 // Japanese runtime whose text matches exactly.
                 if (ex.Message == "構成システムを初期化できませんでした。")
