@@ -650,6 +650,11 @@ namespace ReinsKensaku2011
             }
             catch (System.Exception e2)
             {
+                Settings.Default.Error_Flg = "Err";
+                Settings.Default.Save();
+
+                navi_cnt = 999;
+
                 // The page state is logged again, with the exception message in place of the
                 // status text. This inner try keeps a second failure from escaping the event
                 // handler.
@@ -673,6 +678,10 @@ namespace ReinsKensaku2011
                 catch (System.Exception e3)
                 {
                     System.Windows.Forms.MessageBox.Show(this, e3.Message, "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                }
+                finally
+                {
+                    Close();
                 }
             }
             return;
