@@ -26,7 +26,7 @@ namespace ReinsKensaku2011
                       from d in m.Descendants(ns + "td")
                       where (d.Attribute("class") != null && d.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && d.Attribute("class").Value.Trim() != "tdHeight1" &&
                               (d.Attribute("class").Value.Trim() == "reinsBackColor" || d.Attribute("class").Value.Trim() == "reinsBackColor1")) // 必要以外の属性は削除
-                      select d.Value;
+                      select d.Value.Replace("\"", "\"\"");
 
                 // Each field is written as a quote, its trimmed value, a quote and a comma. Column
                 // order is the contract with whatever reads this record, so adding, removing or

@@ -42,7 +42,7 @@ namespace ReinsKensaku2011
 			    && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory"
 			    && e.Attribute("class").Value.Trim() != "tdHeight1"
 			    && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-		.Select(e => e.Value);
+		.Select(e => e.Value.Replace("\"", "\"\""));
 		// Field k is read from position COUNT_BUKKEN_NO - 100 + k, with k running from 0 to 211,
 		// so the method always consumes 212 consecutive cells. For example, if COUNT_BUKKEN_NO
 		// were 100, the cells would be 0 through 211. If it were 150, they would be 50 through

@@ -29,7 +29,7 @@ namespace ReinsKensaku2011
                 // Nothing here writes a line break. Every value, including the last, ends with a
                 // comma, so the record stays open for whatever the caller writes next.
                 IEnumerable<string> results =
-                    xmldoc.Descendants(ns + "table").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory").Descendants(ns + "table").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() == "TableSubCategoryDetail").Descendants(ns + "td").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && e.Attribute("class").Value.Trim() != "tdHeight1" && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1")).Select(e => e.Value);
+                    xmldoc.Descendants(ns + "table").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory").Descendants(ns + "table").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() == "TableSubCategoryDetail").Descendants(ns + "td").Where(e => e.Attribute("class") != null && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && e.Attribute("class").Value.Trim() != "tdHeight1" && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1")).Select(e => e.Value.Replace("\"", "\"\""));
 
                 // The indices assume the page lists its cells in exactly this order. Any cell
                 // added or removed upstream silently shifts every later column.

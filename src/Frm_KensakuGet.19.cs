@@ -284,7 +284,7 @@ namespace ReinsKensaku2011
                               s.Attribute("class").Value.Trim() != "tdHeight1" &&
                               (s.Attribute("class").Value.Trim() == "reinsBackColor" ||
                               s.Attribute("class").Value.Trim() == "reinsBackColor1")
-                           select s.Value;
+                           select s.Value.Replace("\"", "\"\"");
 
                 // CSVへ書き込み
                 sr.Write("\"" + item.ElementAt(0).Trim() + "\"" + ","); //"データ種類"

@@ -27,10 +27,10 @@ namespace ReinsKensaku2011
                 // are kept, so each later index points at a fixed position in that order. A cell's
                 // Value joins the text of all its descendants, so markup inside a cell is
                 // flattened into one string.
-                string[] source = xmldoc.Descendants(this.ns + "table").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory"))).Descendants<XElement>(this.ns + "table").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "TableSubCategoryDetail"))).Descendants<XElement>(this.ns + "td").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (e.Attribute("class").Value.Trim() != "tdHeight1") && ((e.Attribute("class").Value.Trim() == "reinsBackColor") || (e.Attribute("class").Value.Trim() == "reinsBackColor1")))).Select<XElement, string>(e => e.Value).ToArray<string>();
+                string[] source = xmldoc.Descendants(this.ns + "table").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory"))).Descendants<XElement>(this.ns + "table").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "TableSubCategoryDetail"))).Descendants<XElement>(this.ns + "td").Where<XElement>(e => ((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory") && (e.Attribute("class").Value.Trim() != "tdHeight1") && ((e.Attribute("class").Value.Trim() == "reinsBackColor") || (e.Attribute("class").Value.Trim() == "reinsBackColor1")))).Select<XElement, string>(e => e.Value.Replace("\"", "\"\"")).ToArray<string>();
                 // Each value is trimmed, which also removes full-width spaces because
-                // char.IsWhiteSpace covers them. It is then written between double quotes exactly
-                // as it is, with no escaping of quotes or commas inside the text. The column order
+                // char.IsWhiteSpace covers them. It is then written between double quotes, with
+                // each double quote inside the text doubled. The column order
                 // of the output file depends on the order of these writes.
                 sr.Write("\"" + source.ElementAt<string>(0).Trim() + "\",");
                 sr.Write("\"" + source.ElementAt<string>(1).Trim() + "\",");

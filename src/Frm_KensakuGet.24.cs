@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                                   where g.Attribute("class") != null && g.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" &&
                                     g.Attribute("class").Value.Trim() != "tdHeight1" &&
                                     (g.Attribute("class").Value.Trim() == "reinsBackColor" || g.Attribute("class").Value.Trim() == "reinsBackColor1")
-                                  select g.Value;
+                                  select g.Value.Replace("\"", "\"\"");
 
                 // ①物件番号
                 sr.Write("\"" + selecteData.ElementAt(0).Trim() + "\",");

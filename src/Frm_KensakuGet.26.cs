@@ -44,7 +44,7 @@ namespace ReinsKensaku2011
                      && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory"
                      && e.Attribute("class").Value.Trim() != "tdHeight1"
                      && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                 .Select(e => e.Value);
+                 .Select(e => e.Value.Replace("\"", "\"\""));
 
 
                 // The query is deferred. Each ElementAt walks the document again from the start,

@@ -53,7 +53,7 @@ namespace ReinsKensaku2011
                e2.Attribute("class").Value.Trim() != "tdHeight1") &&
                (e2.Attribute("class").Value.Trim() == "reinsBackColor"   ||
                e2.Attribute("class").Value.Trim() == "reinsBackColor1")
-                select e2.Value;
+                select e2.Value.Replace("\"", "\"\"");
 
 
                 //--csv書き込み--

@@ -314,7 +314,7 @@ namespace ReinsKensaku2011
                             {
                                 // Without any of the three icons the cell text is written as it
                                 // is.
-                                sr1.Write("\"" + elm.Value.Trim() + "\",");
+                                sr1.Write("\"" + elm.Value.Replace("\"", "\"\"").Trim() + "\",");
                             }
                         }
                         else if (ii % (count_detail_item + 1) == 3)
@@ -337,22 +337,22 @@ namespace ReinsKensaku2011
                         else if (ii % (count_detail_item + 1) == 6)
                         {
                             //登録年月を書き込み
-                            sr1.Write("\"" + elm.Value.Trim().Replace("　", "") + "\",");
+                            sr1.Write("\"" + elm.Value.Replace("\"", "\"\"").Trim().Replace("　", "") + "\",");
                         }
                         else if (ii % (count_detail_item + 1) == 28)
                         {
                             //設備を書き込み
-                            sr1.Write("\"" + elm.Value.Trim().Replace("\u00A0", "") + "\",");
+                            sr1.Write("\"" + elm.Value.Replace("\"", "\"\"").Trim().Replace("\u00A0", "") + "\",");
                         }
                         else
                         {
-                            sr1.Write("\"" + elm.Value.Trim() + "\",");
+                            sr1.Write("\"" + elm.Value.Replace("\"", "\"\"").Trim() + "\",");
                         }
                     }
                     else
                     {
                         //物件データをCSVに書き込み
-                        sr1.WriteLine("\"" + elm.Value.Trim() + "\"");
+                        sr1.WriteLine("\"" + elm.Value.Replace("\"", "\"\"").Trim() + "\"");
                         // Counts every finished data row across all pages.
                         bukken_soukensu++;
                     }

@@ -44,10 +44,10 @@ namespace ReinsKensaku2011
                          g.Attribute("class").Value.Trim() != "tdHeight1" &&
                          (g.Attribute("class").Value.Trim() == "reinsBackColor" ||
                          g.Attribute("class").Value.Trim() == "reinsBackColor1")
-                     select g.Value;
+                     select g.Value.Replace("\"", "\"\"");
 
                 // Each field is the cell text with surrounding whitespace removed, wrapped in
-                // quotes. The text is written as-is, with no quoting or escaping of its contents.
+                // quotes, with each double quote in it doubled.
                 // The column order of the output is fixed by the order of these Write calls.
                 // Adding, removing or reordering a call moves every later column.
                 sr.Write("\"" + xx.ElementAt(0).Trim()/*pref*/ + "\",");

@@ -41,7 +41,7 @@ namespace ReinsKensaku2011
                     && (d.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")
                     && (d.Attribute("class").Value.Trim() != "tdHeight1"))
 
-                    select d.Value;
+                    select d.Value.Replace("\"", "\"\"");
 
 
 

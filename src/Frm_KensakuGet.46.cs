@@ -41,7 +41,7 @@ namespace ReinsKensaku2011
                             && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1")
                          )
                          .Select(e =>
-                         e.Value
+                         e.Value.Replace("\"", "\"\"")
                     );
                 // The query is lazy, so each ElementAt call runs it again from the start over the
                 // whole document. If the page has fewer matching cells than an index asks for,

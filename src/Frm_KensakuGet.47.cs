@@ -44,7 +44,7 @@ namespace ReinsKensaku2011
                                             e.Attribute("class").Value.Trim() != "tdHeight1" &&
                                             (e.Attribute("class").Value.Trim() == "reinsBackColor" ||
                                              e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                        select e.Value;
+                        select e.Value.Replace("\"", "\"\"");
 
                 // items is a deferred query. Each ElementAt below runs it again from the start, so
                 // the indexes stay valid only while xmldoc is unchanged during the writes.

@@ -40,7 +40,7 @@ namespace ReinsKensaku2011
                                                 where (a.Attribute("class") != null) && (a.Attribute("class").Value.Trim() == "TableSubCategoryDetail")
                                                 from b in a.Descendants((XName)(this.ns + "td"))
                                                 where (((b.Attribute("class") != null) && (b.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (b.Attribute("class").Value.Trim() != "tdHeight1")) && ((b.Attribute("class").Value.Trim() == "reinsBackColor") || (b.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                                select b.Value;
+                                                select b.Value.Replace("\"", "\"\"");
                 // The query is deferred, so each ElementAt call runs it again from the first cell.
                 // The indices stay consistent only while xmldoc is not changed during this method.
                 // All indices are positions in the page's cell order; if the page gains or loses a

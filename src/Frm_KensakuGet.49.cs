@@ -42,7 +42,7 @@ namespace ReinsKensaku2011
 					where e3.Attribute("class") != null && e3.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" 
 					&& e3.Attribute("class").Value.Trim() != "tdHeight1" 
 					&& ( e3.Attribute("class").Value.Trim() == "reinsBackColor" || e3.Attribute("class").Value.Trim() == "reinsBackColor1")
-					select e3.Value;
+					select e3.Value.Replace("\"", "\"\"");
 	
 				//残りの種別項目
 				sr.Write("\"" + data.ElementAt(0).Trim() + "\",");

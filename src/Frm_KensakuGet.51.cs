@@ -509,7 +509,7 @@ namespace ReinsKensaku2011
                         && e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory"
                         && e.Attribute("class").Value.Trim() != "tdHeight1"
                         && (e.Attribute("class").Value.Trim() == "reinsBackColor" || e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                    .Select(e => e.Value);
+                    .Select(e => e.Value.Replace("\"", "\"\""));
 
                 sr.Write("\"" + list.ElementAt(0).Trim() + "\",");
                 sr.Write("\"" + list.ElementAt(1).Trim() + "\",");

@@ -49,7 +49,7 @@ namespace ReinsKensaku2011
                 where e4.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory"
                 where e4.Attribute("class").Value.Trim() != "tdHeight1"
                 where e4.Attribute("class").Value.Trim() == "reinsBackColor" || e4.Attribute("class").Value.Trim() == "reinsBackColor1"
-                select e4.Value;
+                select e4.Value.Replace("\"", "\"\"");
 
                 // Each output column is tied to a fixed position in the cell sequence, so the page
                 // layout must keep its cell order and count. One added or removed cell shifts

@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                                                                                                   && e.Attribute("class").Value.Trim() != "tdHeight1"
                                                                                                   && (e.Attribute("class").Value.Trim() == "reinsBackColor"
                                                                                                   || e.Attribute("class").Value.Trim() == "reinsBackColor1"))
-                                                                            .Select(e => e.Value);
+                                                                            .Select(e => e.Value.Replace("\"", "\"\""));
                 // Output columns follow the cell order one to one, except for the combined fields
                 // and the blank fillers further down. Adding, removing or moving any write changes
                 // the column layout of the export.

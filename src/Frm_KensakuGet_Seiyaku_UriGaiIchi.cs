@@ -460,7 +460,7 @@ namespace ReinsKensaku2011
                           td.Attribute("class").Value.Trim() != "tdHeight1" &&
                           (td.Attribute("class").Value.Trim() == "reinsBackColor" ||
                           td.Attribute("class").Value.Trim() == "reinsBackColor1")
-                          select (td.Value);
+                          select (td.Value.Replace("\"", "\"\""));
 
                 // The query is deferred, so every ElementAt call enumerates the document again
                 // from the start. The values therefore come from a fixed reading order of matching

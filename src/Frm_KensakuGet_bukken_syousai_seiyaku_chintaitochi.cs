@@ -235,7 +235,7 @@ namespace ReinsKensaku2011
                  where el2.Attribute("class") != null && el2.Attribute("class").Value.Trim() == "TableSubCategoryDetail"
                  from el3 in el2.Descendants(ns + "td")
                  where el3.Attribute("class") != null && el3.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory" && el3.Attribute("class").Value.Trim() != "tdHeight1" && (el3.Attribute("class").Value.Trim() == "reinsBackColor" || el3.Attribute("class").Value.Trim() == "reinsBackColor1")
-                 select el3.Value;
+                 select el3.Value.Replace("\"", "\"\"");
 
                 // Each field is written as a quoted, trimmed value followed by a comma, and no
                 // line break is written here. Indices 0 to 9 fill the first ten columns, from

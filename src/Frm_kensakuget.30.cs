@@ -38,7 +38,7 @@ namespace ReinsKensaku2011
                     select e).Descendants<XElement>(this.ns + "table")
                     where (e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() == "TableSubCategoryDetail")
                     select e).Descendants<XElement>(this.ns + "td"))
-                    where ((((e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (e.Attribute((XName) "class").Value.Trim() != "tdHeight1")) && ((e.Attribute((XName) "class").Value.Trim() == "reinsBackColor") || (e.Attribute((XName) "class").Value.Trim() == "reinsBackColor1"))) select e.Value;
+                    where ((((e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (e.Attribute((XName) "class").Value.Trim() != "tdHeight1")) && ((e.Attribute((XName) "class").Value.Trim() == "reinsBackColor") || (e.Attribute((XName) "class").Value.Trim() == "reinsBackColor1"))) select e.Value.Replace("\"", "\"\"");
                 // The sequence is lazy, so each ElementAt call re-runs the whole query over the
                 // document. With roughly two hundred calls this is quadratic in the cell count; if
                 // the page has fewer than 219 matching cells, the first missing index throws

@@ -33,7 +33,7 @@ namespace ReinsKensaku2011
                                                        (v.Attribute("class").Value.Trim() != "tdHeight1") &&
                                                        ((v.Attribute("class").Value.Trim() == "reinsBackColor") || (v.Attribute("class").Value.Trim() == "reinsBackColor1"))
                                                     )
-                                                select v.Value;
+                                                select v.Value.Replace("\"", "\"\"");
 
 
 
