@@ -687,9 +687,13 @@ namespace ReinsKensaku2011
             }
             catch (Exception err)
             {
-                // On any exception, the page is logged with the exception message in place of the
-                // status text, and all tab pages are closed. If that fails too, only a message box
-                // is shown.
+                Properties.Settings.Default.Error_Flg = "Err";
+                Properties.Settings.Default.Save();
+                navi_cnt = 999;
+
+                // On any exception, the run ends: the page is logged with the exception message in
+                // place of the status text, all tab pages are closed and the form closes. If the
+                // logging fails too, a message box is shown.
                 try
                 {
                     string DocumentText2 = Browser2.DocumentText;
@@ -712,6 +716,10 @@ namespace ReinsKensaku2011
                 catch (Exception err2)
                 {
                     MessageBox.Show(this, err2.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    Close();
                 }
 
             }
