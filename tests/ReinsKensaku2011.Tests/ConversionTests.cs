@@ -184,6 +184,15 @@ namespace ReinsKensaku2011.Tests
                 Assert.Equal("駐車場 有角地", c[1][Array.IndexOf(c[0], "設備・条件")]);
         }
 
+        // A double quote in a cell is doubled, so CSV readers get the cell back whole.
+        [Fact]
+        public void DetailQuoteIsDoubled()
+        {
+            Assert.Equal(new[] { true }, Convert(true, DetailPage("売物件", "土地", "13101123456", new Dictionary<int, string> { { 134, "駐車場\"有\"" } })));
+            foreach (var n in new[] { "c2(2).csv", "c4(2).csv" })
+                Assert.Contains("\"駐車場\"\"有\"\"\",", File.ReadAllText(Path.Combine(dir, n), Sjis));
+        }
+
         [Fact]
         public void DetailPageWithoutDetailTableRefused()
         {

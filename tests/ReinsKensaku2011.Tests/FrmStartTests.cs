@@ -176,6 +176,24 @@ namespace ReinsKensaku2011.Tests
             Assert.Equal(message, Ui.Shown[0]);
         }
 
+        // A database file that cannot be opened: the start screen reports it instead of failing to open.
+        [Fact]
+        public void StartReportsADatabaseItCannotOpen()
+        {
+            Cfg.Set("AppData", "Data Source=" + System.IO.Path.Combine(Tmp.Dir(), "none.sdf"));
+            Cfg.Set("TM", "ON");
+            Cfg.Set("NK", "3");
+            Cfg.Set("DTM", "OFF");
+            Cfg.Set("TimerKinou", "OFF");
+            Ui.Run(() =>
+            {
+                var f = new Frm_Start();
+                Priv.Click(f, "Frm_Start_Load");
+                f.Dispose();
+            });
+            Assert.Contains("内部エラーが発生しました。", Ui.Shown);
+        }
+
         [Theory]
         [InlineData("", "ライセンスコードを入力してください。")]
         [InlineData("ABCD-1234", "ライセンス登録できませんでした。\nライセンスサーバーが登録を受け付けませんでした。")]

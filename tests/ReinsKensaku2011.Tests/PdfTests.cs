@@ -124,6 +124,7 @@ namespace ReinsKensaku2011.Tests
             Run();
             Assert.Equal("Err", Cfg.Get("Error_Flg"));
             Assert.Contains("ＰＤＦ＆物件画像ファイルの処理でエラーが発生しました。", Ui.Shown);
+            Assert.True(File.Exists(Path.Combine(Src, "zumen(1).pdf")));
         }
     }
 }
