@@ -23,7 +23,7 @@ namespace ReinsKensaku2011
 		/// </summary>
 		bool get_bukken_syousai_data_all_for_seiyaku_chintaigaizen(StreamWriter sr, XDocument xmldoc)
 		{
-			bool unti = false;
+			bool ret = false;
 			
 			try
 			{
@@ -431,17 +431,17 @@ namespace ReinsKensaku2011
 
 				// Set only after every write has succeeded. Reaching here means the page had at
 				// least 219 matching cells.
-				unti = true;
+				ret = true;
 			}
 			catch
 			{
 				// Every exception lands here, including an out-of-range index and I/O errors from
 				// sr. The caller cannot tell these apart, and sees only false.
-				unti = false;
+				ret = false;
 			}
 
 			// This method does not flush or close sr. Its lifetime stays with the caller.
-			return unti;
+			return ret;
 		}
 	}
 }

@@ -595,21 +595,21 @@ namespace ReinsKensaku2011
         private Boolean write_log_db(String doctext, String ie_ver, String url, String title, String type, String tab, String ready, String staustxt, String stime)
         {
             if (ReinsKensaku2011.Properties.Settings.Default.mainte_mode != @"ON") { return true; }
-            Boolean lorsatra = false;
+            Boolean ret = false;
             SqlCeConnection AppDataCon = new SqlCeConnection(ReinsKensaku2011.Properties.Settings.Default.AppData);
-            SqlCeTransaction mtsntr = null;
+            SqlCeTransaction tr = null;
             try
             {
                 AppDataCon.Open();
 
-                mtsntr = AppDataCon.BeginTransaction();
-                SqlCeCommand mtsncmd = AppDataCon.CreateCommand();
+                tr = AppDataCon.BeginTransaction();
+                SqlCeCommand cmd = AppDataCon.CreateCommand();
 
-                mtsncmd.Transaction = mtsntr;
+                cmd.Transaction = tr;
 
                 // The page HTML goes in as a bound parameter, and all other values are inlined
                 // through sql_atai. Empty or whitespace-only values are written as SQL null.
-                mtsncmd.CommandText = @"INSERT INTO My_Log (" + "\r\n" +
+                cmd.CommandText = @"INSERT INTO My_Log (" + "\r\n" +
                     @"doctext," + "\r\n" +
                     @"ie_ver," + "\r\n" +
                     @"url," + "\r\n" +
@@ -632,19 +632,19 @@ namespace ReinsKensaku2011
                     @")" + "\r\n";
                     // The HTML is stored as UTF-8 bytes. For example, a 1,000-character Japanese
                     // page becomes about 3,000 bytes.
-                    mtsncmd.Parameters.AddWithValue(@"@docData", Encoding.UTF8.GetBytes(doctext));
-                mtsncmd.ExecuteNonQuery();
+                    cmd.Parameters.AddWithValue(@"@docData", Encoding.UTF8.GetBytes(doctext));
+                cmd.ExecuteNonQuery();
 
-                mtsntr.Commit();
-                lorsatra = true;
+                tr.Commit();
+                ret = true;
             }
             catch (Exception ex)
             {
                 // The transaction is null when Open or BeginTransaction threw, so there is nothing
                 // to roll back in that case.
-                if (mtsntr != null)
+                if (tr != null)
                 {
-                    mtsntr.Rollback();
+                    tr.Rollback();
                 }
                 System.Windows.Forms.MessageBox.Show(this, ex.Message, @"エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
@@ -657,7 +657,7 @@ namespace ReinsKensaku2011
                 }
             }
 
-            return lorsatra;
+            return ret;
         }
         /// <summary>
         /// Turns a value into a SQL literal. Null, empty or whitespace-only input gives the bare
@@ -667,7 +667,7 @@ namespace ReinsKensaku2011
         /// </summary>
         private String sql_atai(object atai, Int32 mode)
         {
-            String lorsatra = "";
+            String ret = "";
 
             if (atai != null && !String.IsNullOrEmpty(atai.ToString()) && atai.ToString().TrimEnd().Length > 0)
             {
@@ -675,17 +675,17 @@ namespace ReinsKensaku2011
                 {
                     case 1:
                         {
-                            lorsatra = @"'" + atai.ToString().Replace("'", "''") + @"'";
+                            ret = @"'" + atai.ToString().Replace("'", "''") + @"'";
                             break;
                         }
                     case 2:
                         {
-                            lorsatra = atai.ToString();
+                            ret = atai.ToString();
                             break;
                         }
                     case 3:
                         {
-                            lorsatra = @"'" + atai.ToString().Replace("'", "''") + @"'";
+                            ret = @"'" + atai.ToString().Replace("'", "''") + @"'";
                             break;
                         }
                     case 4:
@@ -693,16 +693,16 @@ namespace ReinsKensaku2011
                             // DateTime.Parse throws on text that is not a date, and the exception
                             // passes up to the caller.
                             DateTime dt = DateTime.Parse(atai.ToString());
-                            lorsatra = @"'" + dt.ToShortDateString() + @"'";
+                            ret = @"'" + dt.ToShortDateString() + @"'";
                             break;
                         }
                     default:
                         {
-                            lorsatra = @"'" + atai.ToString().Replace("'", "''") + @"'";
+                            ret = @"'" + atai.ToString().Replace("'", "''") + @"'";
                             break;
                         }
                 }
-                return lorsatra;
+                return ret;
             }
             else
             {
@@ -1108,22 +1108,22 @@ namespace ReinsKensaku2011
         /// </summary>
         private Boolean Jyouken_Hozon_to_DB(int KJ_idx)
         {
-            Boolean lorsatra = false;
+            Boolean ret = false;
             String InnerText_WK = Browser1.DocumentText;
 
             SqlCeConnection AppDataCon = new SqlCeConnection(ReinsKensaku2011.Properties.Settings.Default.AppData);
             AppDataCon.Open();
-            SqlCeTransaction mtsntr = AppDataCon.BeginTransaction();
+            SqlCeTransaction tr = AppDataCon.BeginTransaction();
 
-            SqlCeCommand mtsncmd = AppDataCon.CreateCommand();
-            mtsncmd.Transaction = mtsntr;
+            SqlCeCommand cmd = AppDataCon.CreateCommand();
+            cmd.Transaction = tr;
 
             try
             {
                 // All rows for the slot are deleted first, in the same transaction as the inserts,
                 // so a rollback keeps the previous set intact.
-                mtsncmd.CommandText = "DELETE FROM JyoukenHozon WHERE KJ_idx = " + KJ_idx;
-                mtsncmd.ExecuteNonQuery();
+                cmd.CommandText = "DELETE FROM JyoukenHozon WHERE KJ_idx = " + KJ_idx;
+                cmd.ExecuteNonQuery();
 
                 // SELECT
                 for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"SELECT").Count; i++)
@@ -1139,20 +1139,20 @@ namespace ReinsKensaku2011
                     // the column filled.
                     String Elm_Checked = "";
 
-                    mtsncmd.CommandText = "INSERT INTO JyoukenHozon (KJ_idx, idx, Elm_Name, Elm_Id, Elm_TagName, Elm_Value, Elm_Type, Elm_Checked) VALUES (@KJ_idx, @idx, @Elm_Name, @Elm_Id, @Elm_TagName, @Elm_Value, @Elm_Type, @Elm_Checked)";
-                    mtsncmd.Parameters.Clear();
-                    mtsncmd.Parameters.AddWithValue(@"@KJ_idx", KJ_idx.ToString());
+                    cmd.CommandText = "INSERT INTO JyoukenHozon (KJ_idx, idx, Elm_Name, Elm_Id, Elm_TagName, Elm_Value, Elm_Type, Elm_Checked) VALUES (@KJ_idx, @idx, @Elm_Name, @Elm_Id, @Elm_TagName, @Elm_Value, @Elm_Type, @Elm_Checked)";
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue(@"@KJ_idx", KJ_idx.ToString());
                     // SELECT rows get idx 0, 1, 2, … in document order. ORDER BY idx therefore
                     // restores them before INPUT rows, as long as the page has fewer than 100
                     // SELECT elements.
-                    mtsncmd.Parameters.AddWithValue(@"@idx", i.ToString());
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Name", Elm_Name ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Id", Elm_Id ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_TagName", Elm_TagName ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Value", Elm_Value ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Type", Elm_Type ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Checked", Elm_Checked);
-                    mtsncmd.ExecuteNonQuery();
+                    cmd.Parameters.AddWithValue(@"@idx", i.ToString());
+                    cmd.Parameters.AddWithValue(@"@Elm_Name", Elm_Name ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Id", Elm_Id ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_TagName", Elm_TagName ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Value", Elm_Value ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Type", Elm_Type ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Checked", Elm_Checked);
+                    cmd.ExecuteNonQuery();
 
                 }
                 // INPUT
@@ -1167,57 +1167,57 @@ namespace ReinsKensaku2011
                     // it with "True".
                     String Elm_Checked = Browser1.Document.GetElementsByTagName(@"INPUT")[i].GetAttribute(@"checked");
 
-                    mtsncmd.CommandText = "INSERT INTO JyoukenHozon (KJ_idx, idx, Elm_Name, Elm_Id, Elm_TagName, Elm_Value, Elm_Type, Elm_Checked) VALUES (@KJ_idx, @idx, @Elm_Name, @Elm_Id, @Elm_TagName, @Elm_Value, @Elm_Type, @Elm_Checked)";
-                    mtsncmd.Parameters.Clear();
-                    mtsncmd.Parameters.AddWithValue(@"@KJ_idx", KJ_idx.ToString());
+                    cmd.CommandText = "INSERT INTO JyoukenHozon (KJ_idx, idx, Elm_Name, Elm_Id, Elm_TagName, Elm_Value, Elm_Type, Elm_Checked) VALUES (@KJ_idx, @idx, @Elm_Name, @Elm_Id, @Elm_TagName, @Elm_Value, @Elm_Type, @Elm_Checked)";
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue(@"@KJ_idx", KJ_idx.ToString());
                     // INPUT rows start at 100. For example, the third INPUT on the page is stored
                     // with idx 102.
-                    mtsncmd.Parameters.AddWithValue(@"@idx", (i + 100).ToString());
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Name", Elm_Name ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Id", Elm_Id ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_TagName", Elm_TagName ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Value", Elm_Value ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Type", Elm_Type ?? "");
-                    mtsncmd.Parameters.AddWithValue(@"@Elm_Checked", Elm_Checked ?? "");
-                    mtsncmd.ExecuteNonQuery();
+                    cmd.Parameters.AddWithValue(@"@idx", (i + 100).ToString());
+                    cmd.Parameters.AddWithValue(@"@Elm_Name", Elm_Name ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Id", Elm_Id ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_TagName", Elm_TagName ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Value", Elm_Value ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Type", Elm_Type ?? "");
+                    cmd.Parameters.AddWithValue(@"@Elm_Checked", Elm_Checked ?? "");
+                    cmd.ExecuteNonQuery();
                 }
 
-                mtsntr.Commit();
+                tr.Commit();
             }
             catch (Exception)
             {
-                mtsntr.Rollback();
-                return lorsatra;
+                tr.Rollback();
+                return ret;
             }
             finally
             {
                 AppDataCon.Close();
             }
 
-            lorsatra = true;
+            ret = true;
 
-            return lorsatra;
+            return ret;
         }
         private Boolean KensakuName_Touroku(int KJ_idx)
         {
-            Boolean lorsatra = false;
+            Boolean ret = false;
 
             String settei_NM = "";
             SqlCeConnection AppDataCon = new SqlCeConnection(ReinsKensaku2011.Properties.Settings.Default.AppData);
-            SqlCeCommand mtsncmd = null;
+            SqlCeCommand cmd = null;
 
             try
             {
                 // 売買賃貸、交渉物件種別１、２
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'dataSyuruiStr' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'dataSyuruiStr' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
                 // ExecuteScalar returns null when no row matches, and every part of the name
                 // checks for that before using it.
-                object bangou = mtsncmd.ExecuteScalar();
+                object bangou = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'dataSyuruiKubun' AND Elm_Type = 'radio' AND Elm_Checked = 'True' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object teisi_chk = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'dataSyuruiKubun' AND Elm_Type = 'radio' AND Elm_Checked = 'True' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object teisi_chk = cmd.ExecuteScalar();
                 AppDataCon.Close();
 
                 // The bracketed prefix needs both values. Any combination not listed below adds
@@ -1246,13 +1246,13 @@ namespace ReinsKensaku2011
                             break;
                     }
                 }
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'bukkenSyubetu1Str' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object syu1 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'bukkenSyubetu1Str' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object syu1 = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'bukkenSyubetu2Str' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object syu2 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Name = 'bukkenSyubetu2Str' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object syu2 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (syu1 != null)
                 {
@@ -1303,13 +1303,13 @@ namespace ReinsKensaku2011
                 // end if nothing follows it.
                 settei_NM += " ";
                 // 沿線、駅１
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName1' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object ensen1 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName1' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object ensen1 = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki1Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object eki1 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki1Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object eki1 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (ensen1 != null && (String)ensen1 != "")
                 {
@@ -1323,13 +1323,13 @@ namespace ReinsKensaku2011
                     CommaFlg = true;
                 }
                 // 沿線、駅２
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName2' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object ensen2 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName2' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object ensen2 = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki2Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object eki2 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki2Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object eki2 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (ensen2 != null && (String)ensen2 != "")
                 {
@@ -1344,13 +1344,13 @@ namespace ReinsKensaku2011
                     CommaFlg = true;
                 }
                 // 沿線、駅３
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName3' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object ensen3 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'ensenName3' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object ensen3 = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki3Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object eki3 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'eki3Name_start' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object eki3 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (ensen3 != null && (String)ensen3 != "")
                 {
@@ -1363,9 +1363,9 @@ namespace ReinsKensaku2011
                     CommaFlg = true;
                 }
                 // 所在地
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti11Name' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object syo11 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti11Name' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object syo11 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (syo11 != null && (String)syo11 != "")
                 {
@@ -1373,9 +1373,9 @@ namespace ReinsKensaku2011
                     settei_NM += (String)syo11;
                     CommaFlg = true;
                 }
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti12Name' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object syo12 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti12Name' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object syo12 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (syo12 != null && (String)syo12 != "")
                 {
@@ -1383,9 +1383,9 @@ namespace ReinsKensaku2011
                     settei_NM += (String)syo12;
                     CommaFlg = true;
                 }
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti13Name' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object syo13 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'syozaiti13Name' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object syo13 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 if (syo13 != null && (String)syo13 != "")
                 {
@@ -1395,13 +1395,13 @@ namespace ReinsKensaku2011
                 }
 
                 // 希望価格
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'kakaku1' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object kaka1 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'kakaku1' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object kaka1 = cmd.ExecuteScalar();
                 AppDataCon.Close();
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'kakaku2' AND KJ_idx = " + KJ_idx, AppDataCon);
-                mtsncmd.Connection.Open();
-                object kaka2 = mtsncmd.ExecuteScalar();
+                cmd = new SqlCeCommand(@"SELECT Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Name = 'kakaku2' AND KJ_idx = " + KJ_idx, AppDataCon);
+                cmd.Connection.Open();
+                object kaka2 = cmd.ExecuteScalar();
                 AppDataCon.Close();
                 // The upper price is shown only together with a lower price. An upper price alone
                 // adds nothing.
@@ -1491,10 +1491,10 @@ namespace ReinsKensaku2011
             }
             finally
             {
-                lorsatra = true;
+                ret = true;
             }
 
-            return lorsatra;
+            return ret;
         }
 
         /// <summary>
@@ -1505,31 +1505,31 @@ namespace ReinsKensaku2011
         /// </summary>
         private Boolean Jyouken_Fukugen_from_DB(int KJ_idx)
         {
-            Boolean lorsatra = false;
+            Boolean ret = false;
 
             // INPUT
             SqlCeConnection AppDataCon = new SqlCeConnection(ReinsKensaku2011.Properties.Settings.Default.AppData);
-            SqlCeCommand mtsncmd = null;
-            SqlCeDataReader mtsnrd = null;
+            SqlCeCommand cmd = null;
+            SqlCeDataReader reader = null;
             try
             {
                 // Each row is matched to page elements by name. Rows whose element is missing from
                 // the page are skipped without error.
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value, Elm_Checked FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'radio' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
-                mtsncmd.Connection.Open();
-                mtsnrd = mtsncmd.ExecuteReader();
+                cmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value, Elm_Checked FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'radio' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
+                cmd.Connection.Open();
+                reader = cmd.ExecuteReader();
 
-                while (mtsnrd.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"INPUT").Count; i++)
                     {
-                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == mtsnrd.GetString(0))
+                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == reader.GetString(0))
                         {
                             // Radio buttons share one name, so the stored value picks out which
                             // button of the group this row belongs to.
-                            if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].GetAttribute(@"value") == mtsnrd.GetString(1))
+                            if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].GetAttribute(@"value") == reader.GetString(1))
                             {
-                                if (mtsnrd.GetString(2) == @"True")
+                                if (reader.GetString(2) == @"True")
                                 {
                                     // radioで条件一致＞checkedにTrue設定し,かつOnclickを押下する
                                     Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"checked", @"True");
@@ -1549,7 +1549,7 @@ namespace ReinsKensaku2011
             }
             finally
             {
-                mtsnrd.Close();
+                reader.Close();
                 AppDataCon.Close();
             }
 
@@ -1558,17 +1558,17 @@ namespace ReinsKensaku2011
             {
                 // Only single-choice lists are restored. The type attribute stored for them at
                 // save time is "select-one".
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Type = 'select-one' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
-                mtsncmd.Connection.Open();
-                mtsnrd = mtsncmd.ExecuteReader();
+                cmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'SELECT' AND Elm_Type = 'select-one' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
+                cmd.Connection.Open();
+                reader = cmd.ExecuteReader();
 
-                while (mtsnrd.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"SELECT").Count; i++)
                     {
-                        if (Browser1.Document.GetElementsByTagName(@"SELECT")[i].Name == mtsnrd.GetString(0))
+                        if (Browser1.Document.GetElementsByTagName(@"SELECT")[i].Name == reader.GetString(0))
                         {
-                            Browser1.Document.GetElementsByTagName(@"SELECT")[i].SetAttribute(@"value", mtsnrd.GetString(1));
+                            Browser1.Document.GetElementsByTagName(@"SELECT")[i].SetAttribute(@"value", reader.GetString(1));
                             // onchange lets dependent lists on the page update after the value is
                             // set, before later rows and the text fields are applied.
                             Browser1.Document.GetElementsByTagName(@"SELECT")[i].RaiseEvent(@"onchange");
@@ -1578,48 +1578,48 @@ namespace ReinsKensaku2011
             }
             finally
             {
-                mtsnrd.Close();
+                reader.Close();
                 AppDataCon.Close();
             }
 
             try
             {
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'text' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
-                mtsncmd.Connection.Open();
-                mtsnrd = mtsncmd.ExecuteReader();
+                cmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'text' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
+                cmd.Connection.Open();
+                reader = cmd.ExecuteReader();
 
-                while (mtsnrd.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"INPUT").Count; i++)
                     {
-                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == mtsnrd.GetString(0))
+                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == reader.GetString(0))
                         {
-                            Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"value", mtsnrd.GetString(1));
+                            Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"value", reader.GetString(1));
                         }
                     }
                 }
             }
             finally
             {
-                mtsnrd.Close();
+                reader.Close();
                 AppDataCon.Close();
             }
 
             try
             {
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value, Elm_Checked FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'checkbox' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
-                mtsncmd.Connection.Open();
-                mtsnrd = mtsncmd.ExecuteReader();
+                cmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value, Elm_Checked FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'checkbox' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
+                cmd.Connection.Open();
+                reader = cmd.ExecuteReader();
 
-                while (mtsnrd.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"INPUT").Count; i++)
                     {
-                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == mtsnrd.GetString(0))
+                        if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == reader.GetString(0))
                         {
                             // Every checkbox with this name gets the same state, because rows are
                             // matched by name only, not by value.
-                            if (mtsnrd.GetString(2) == @"True")
+                            if (reader.GetString(2) == @"True")
                             {
                                 Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"checked", @"True");
                             }
@@ -1633,28 +1633,28 @@ namespace ReinsKensaku2011
             }
             finally
             {
-                mtsnrd.Close();
+                reader.Close();
                 AppDataCon.Close();
             }
 
             // INPUT_HIDDEN
             try
             {
-                mtsncmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'hidden' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
-                mtsncmd.Connection.Open();
-                mtsnrd = mtsncmd.ExecuteReader();
+                cmd = new SqlCeCommand(@"SELECT Elm_Name, Elm_Value FROM JyoukenHozon WHERE Elm_TagName = 'INPUT' AND Elm_Type = 'hidden' AND KJ_idx = " + KJ_idx + " ORDER BY idx", AppDataCon);
+                cmd.Connection.Open();
+                reader = cmd.ExecuteReader();
 
-                while (mtsnrd.Read())
+                while (reader.Read())
                 {
                     // senimotoKubun and returnUrl are left as the current page set them, so the
                     // stored values from an earlier session do not replace them.
-                    if (mtsnrd.GetString(0) != @"senimotoKubun" && mtsnrd.GetString(0) != @"returnUrl")
+                    if (reader.GetString(0) != @"senimotoKubun" && reader.GetString(0) != @"returnUrl")
                     {
                         for (int i = 0; i < Browser1.Document.GetElementsByTagName(@"INPUT").Count; i++)
                         {
-                            if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == mtsnrd.GetString(0))
+                            if (Browser1.Document.GetElementsByTagName(@"INPUT")[i].Name == reader.GetString(0))
                             {
-                                Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"value", mtsnrd.GetString(1));
+                                Browser1.Document.GetElementsByTagName(@"INPUT")[i].SetAttribute(@"value", reader.GetString(1));
                             }
                         }
                     }
@@ -1662,13 +1662,13 @@ namespace ReinsKensaku2011
             }
             finally
             {
-                mtsnrd.Close();
+                reader.Close();
                 AppDataCon.Close();
 
-                lorsatra = true;
+                ret = true;
             }
 
-            return lorsatra;
+            return ret;
         }
 
         /// <summary>
