@@ -171,7 +171,7 @@ namespace ReinsKensaku2011
                     if (ii <= 10)
                     {
                         //ここで配列に入れる。
-                        bukken_name[ii] = (string)elm.Value.Trim();
+                        bukken_name[ii] = elm.Value.Trim();
                     }
                     else
                     {

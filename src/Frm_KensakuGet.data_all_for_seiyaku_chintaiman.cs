@@ -34,11 +34,11 @@ namespace ReinsKensaku2011
                 // inside one another, a td inside both is yielded once for each enclosing match,
                 // which shifts every later index. The element names use this.ns, so if the page's
                 // namespace differs, nothing matches and the first ElementAt throws.
-                IEnumerable<string> table = from e in xmldoc.Descendants((XName)(this.ns + "table"))
+                IEnumerable<string> table = from e in xmldoc.Descendants(this.ns + "table")
                                                 where (e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory")
-                                                from a in e.Descendants((XName)(this.ns + "table"))
+                                                from a in e.Descendants(this.ns + "table")
                                                 where (a.Attribute("class") != null) && (a.Attribute("class").Value.Trim() == "TableSubCategoryDetail")
-                                                from b in a.Descendants((XName)(this.ns + "td"))
+                                                from b in a.Descendants(this.ns + "td")
                                                 where (((b.Attribute("class") != null) && (b.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (b.Attribute("class").Value.Trim() != "tdHeight1")) && ((b.Attribute("class").Value.Trim() == "reinsBackColor") || (b.Attribute("class").Value.Trim() == "reinsBackColor1"))
                                                 select b.Value.Replace("\"", "\"\"");
                 // The query is deferred, so each ElementAt call runs it again from the first cell.

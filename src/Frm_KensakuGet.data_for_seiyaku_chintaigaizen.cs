@@ -34,11 +34,11 @@ namespace ReinsKensaku2011
                 // order, and every ElementAt index below depends on that order, so any change to
                 // the page layout or to these class names shifts every column.
                 IEnumerable<string> source = from e in ((from e in (from e in xmldoc.Descendants(this.ns + "table")
-                    where (e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() == "condtionBox TableSubCategory")
+                    where (e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "condtionBox TableSubCategory")
                     select e).Descendants<XElement>(this.ns + "table")
-                    where (e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() == "TableSubCategoryDetail")
+                    where (e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() == "TableSubCategoryDetail")
                     select e).Descendants<XElement>(this.ns + "td"))
-                    where ((((e.Attribute((XName) "class") != null) && (e.Attribute((XName) "class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (e.Attribute((XName) "class").Value.Trim() != "tdHeight1")) && ((e.Attribute((XName) "class").Value.Trim() == "reinsBackColor") || (e.Attribute((XName) "class").Value.Trim() == "reinsBackColor1"))) select e.Value.Replace("\"", "\"\"");
+                    where ((((e.Attribute("class") != null) && (e.Attribute("class").Value.Trim() != "CaptionTitle LabelSubCategory")) && (e.Attribute("class").Value.Trim() != "tdHeight1")) && ((e.Attribute("class").Value.Trim() == "reinsBackColor") || (e.Attribute("class").Value.Trim() == "reinsBackColor1"))) select e.Value.Replace("\"", "\"\"");
                 // The sequence is lazy, so each ElementAt call re-runs the whole query over the
                 // document. With roughly two hundred calls this is quadratic in the cell count; if
                 // the page has fewer than 219 matching cells, the first missing index throws
