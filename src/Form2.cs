@@ -290,17 +290,17 @@ namespace ReinsKensaku2011
         {
             bool sts = false;
             SqlCeConnection cnn = new SqlCeConnection(ReinsKensaku2011.Properties.Settings.Default.AppData);
-            SqlCeTransaction s_tsts = null;
+            SqlCeTransaction tr = null;
             try
             {
                 cnn.Open();	//	データベースへ接続する
 
                 // Both statements share one transaction, so either the table is emptied and
                 // reseeded together or a failure rolls both back.
-                s_tsts = cnn.BeginTransaction();
+                tr = cnn.BeginTransaction();
 
                 SqlCeCommand cmd = cnn.CreateCommand();
-                cmd.Transaction = s_tsts;
+                cmd.Transaction = tr;
 
                 //・全データ削除
                 cmd.CommandText = "DELETE FROM My_Log";
@@ -310,17 +310,17 @@ namespace ReinsKensaku2011
                 cmd.CommandText = "ALTER TABLE My_Log ALTER COLUMN no IDENTITY(1,1)";
                 cmd.ExecuteNonQuery();
 
-                s_tsts.Commit();
+                tr.Commit();
 
                 sts = true;
             }
             catch (Exception ex)
             {
-                // s_tsts is null when the failure happened during Open or BeginTransaction, so
+                // tr is null when the failure happened during Open or BeginTransaction, so
                 // there is nothing to roll back.
-                if (s_tsts != null)
+                if (tr != null)
                 {
-                    s_tsts.Rollback();
+                    tr.Rollback();
                 }
                 MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
