@@ -754,8 +754,13 @@ namespace ReinsKensaku2011
                     return false;
                 }
 
+                // A row that fails part way is cut off again, so the file keeps whole rows only.
+                sr.Flush();
+                long row_start = sr.BaseStream.Length;
                 if (get_bukken_syousai_data(sr, xml) == false)
                 {
+                    sr.Flush();
+                    sr.BaseStream.SetLength(row_start);
                     return false;
                 }
                 return true;
@@ -781,8 +786,13 @@ namespace ReinsKensaku2011
                     kensaku4_cnt = 1;
                 }
 
+                // As in get_bukken_syousai, a row that fails part way is cut off again.
+                sr.Flush();
+                long row_start = sr.BaseStream.Length;
                 if (get_bukken_syousai_data_all(sr, xml) == false)
                 {
+                    sr.Flush();
+                    sr.BaseStream.SetLength(row_start);
                     return false;
                 }
 

@@ -219,7 +219,7 @@ namespace ReinsKensaku2011
             {
                 // Any exception, including one raised when fewer than two category cells exist, is
                 // reported as false rather than propagated. The caller gets no detail about the
-                // cause, and the columns already written stay in the stream.
+                // cause, and get_bukken_syousai_all cuts off the columns already written.
                 return false;
             }
             // True means the category dispatch and the map-code scan finished without an
@@ -403,7 +403,7 @@ namespace ReinsKensaku2011
             catch
             {
                 // Exceptions become false here in the same way as in the full-detail variant, so a
-                // partially written row may remain in the stream.
+                // partially written row is cut off by get_bukken_syousai.
                 return false;
             }
             return true;

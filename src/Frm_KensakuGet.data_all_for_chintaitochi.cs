@@ -18,7 +18,7 @@ namespace ReinsKensaku2011
         /// in double quotes and followed by a comma, so the record ends with a trailing comma. No
         /// line break is written here, so the caller must end the record. Returns false if anything
         /// inside the try throws. Any fields written before the failure stay in sr, so a false
-        /// result can leave a partial record in the output.
+        /// result leaves a partial record there until the caller cuts it off.
         /// </summary>
         private bool get_bukken_syousai_data_all_for_chintaitochi(StreamWriter sr, XDocument xmldoc)
         {

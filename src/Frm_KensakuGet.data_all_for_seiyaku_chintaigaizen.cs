@@ -19,7 +19,7 @@ namespace ReinsKensaku2011
 		/// Writes one quoted, comma-separated record for a concluded rental listing to sr, taking
 		/// values by position from the listing's detail tables. Returns true only if every field
 		/// was written. Returns false on any exception, but fields already passed to sr stay
-		/// written, so a failure can leave a partial record in the output.
+		/// written until the caller cuts them off.
 		/// </summary>
 		bool get_bukken_syousai_data_all_for_seiyaku_chintaigaizen(StreamWriter sr, XDocument xmldoc)
 		{

@@ -16,7 +16,7 @@ namespace ReinsKensaku2011
         /// the caller must end the line. Output columns are fixed by position: the number and order
         /// of Write calls, including the empty "" ones, define the row layout, so adding or
         /// removing a single call shifts every later column. If anything throws, the method returns
-        /// false, but the fields already written stay in sr and the row is left partial.
+        /// false, and get_bukken_syousai_all cuts the fields already written off again.
         /// </summary>
         private bool get_bukken_syousai_data_all_for_seiyaku_chintaiman(StreamWriter sr, XDocument xmldoc)
         {
@@ -440,7 +440,7 @@ namespace ReinsKensaku2011
             catch
             {
                 // This catch takes every exception without keeping it, so the reason for a failed
-                // row is lost. Whatever part of the row was already written remains in the stream.
+                // row is lost. The caller cuts off whatever part of the row was already written.
                 flag = false;
             }
             return flag;

@@ -20,7 +20,7 @@ namespace ReinsKensaku2011
         {
             // Any exception, including a page with too few matching cells or a write failure, is
             // caught and turned into false. Fields written before the failure stay in sr, so a
-            // false result can leave a partial row in the file.
+            // false result leaves a partial row there until the caller cuts it off.
             try
             {
                 // The query is deferred, so each ElementAt below runs the whole filter again from

@@ -8,7 +8,7 @@ namespace ReinsKensaku2011 {
         /// in double quotes and followed by a comma, including the last one, and no line break is
         /// written here, so the caller must end the record. The method returns true only if every
         /// indexed cell existed. On false, the fields written before the failing cell are already
-        /// in the writer and are not removed.
+        /// in the writer; the caller cuts them off.
         /// </summary>
         private bool get_bukken_syousai_data_all_for_urigaiichi(System.IO.StreamWriter sr,
                                                                 System.Xml.Linq.XDocument xmldoc) {

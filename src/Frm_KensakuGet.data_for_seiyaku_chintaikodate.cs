@@ -26,7 +26,7 @@ namespace ReinsKensaku2011
             // past the end of the sequence, makes the method return false.
             bool func_Result;
             // A failure part-way through leaves the fields already written in sr. The caller gets
-            // false but the partial row is not removed.
+            // false and cuts the partial row off.
             try
             {
                 // Only td cells whose trimmed class is exactly "reinsBackColor" or

@@ -446,7 +446,7 @@ namespace ReinsKensaku2011 {
             catch {
                 // Any exception lands here, including an index past the end of ary or a failed
                 // write. The fields written before the failure stay in the stream, so a false
-                // result can leave a partial row behind. Nothing closes or rewinds that partial
+                // result can leave a partial row behind. Only the caller cuts off that partial
                 // row, and no line break is written in either case.
                 rt = false;
             }

@@ -78,11 +78,11 @@ namespace ReinsKensaku2011.Tests
 
         static readonly string[] Head29 = Enumerable.Range(1, 29).Select(c => "h" + c).ToArray();
 
-        // a detail page: shaded cell 0 the listing kind, 1 the property type, cell k "v<k>" unless given
-        static string DetailPage(string kind, string type, string map, Dictionary<int, string> cell = null)
+        // a detail page, its shaded cells numbered from 0: 0 the listing kind, 1 the property type, cell k "v<k>" unless given
+        static string DetailPage(string kind, string type, string map, Dictionary<int, string> cell = null, int cells = 250)
         {
             var sb = new StringBuilder("<html>\r\n<body>\r\n<form>\r\n<table class=\"condtionBox TableSubCategory\"><tr><td><table class=\"TableSubCategoryDetail\">");
-            for (int k = 0; k < 250; k++)
+            for (int k = 0; k < cells; k++)
                 sb.Append("<tr><td class=\"CaptionTitle LabelSubCategory\">h</td><td class=\"reinsBackColor" + (k % 2 == 1 ? "1" : "") + "\">" +
                     (k == 0 ? kind : k == 1 ? type : cell != null && cell.ContainsKey(k) ? cell[k] : "v" + k) + "</td></tr>\r\n");
             return sb + "</table></td></tr></table>\r\n<table><tr><td><input type=\"hidden\" name=\"mapInfoUrlDisp\" value=\"http://info.jmc.or.jp/searchInfo.aspx?site=" +
@@ -197,6 +197,16 @@ namespace ReinsKensaku2011.Tests
         public void DetailPageWithoutDetailTableRefused()
         {
             Assert.Equal(new[] { false }, Convert(true, "<html><body><form><table><tr><td>x</td></tr></table></form></body></html>"));
+        }
+
+        // A page with fewer cells than its writer reads is refused and leaves no part of its row in the file.
+        [Fact]
+        public void DetailPageTooShortLeavesNoPartialRow()
+        {
+            Assert.Equal(new[] { true, false }, Convert(true, DetailPage("成約賃貸物件", "マン", "13101123456"), DetailPage("成約賃貸物件", "マン", "13101123456", null, 200)));
+            var c2 = Lines("c2(2).csv");
+            Assert.Equal(1, c2.Count(l => l.StartsWith("\"成約賃貸物件\"")));
+            Assert.EndsWith("\"13101\",\"123456\"", c2.Last());
         }
 
         // An output that cannot be opened: init reports it, sets Error_Flg, and end() then publishes nothing.
