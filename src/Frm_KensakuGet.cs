@@ -627,7 +627,7 @@ namespace ReinsKensaku2011
 
                             // パスワード
                             he = Browser1.Document.GetElementById("password");
-                            he.InnerText = Settings.Default.password;
+                            he.InnerText = Settings.Default.LoginPassword;
 
                             ////////// プログラムで Submit            
                             ////////// ※ボタンが押せない時の回避策

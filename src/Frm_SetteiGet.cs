@@ -329,7 +329,7 @@ namespace ReinsKensaku2011
                             el = Browser1.Document.GetElementById(@"riyousyaId");
                             el.InnerText = ReinsKensaku2011.Properties.Settings.Default.riyousyaId;
                             el = Browser1.Document.GetElementById(@"password");
-                            el.InnerText = ReinsKensaku2011.Properties.Settings.Default.password;
+                            el.InnerText = ReinsKensaku2011.Properties.Settings.Default.LoginPassword;
                             // navi_cnt must be 2 before submit, because the submit can raise the
                             // next DocumentCompleted, and the block for 2 must then see the result
                             // of the login.

@@ -126,7 +126,7 @@ namespace ReinsKensaku2011
             //Config保管データ取込み
             Txt_HTTP.Text = Properties.Settings.Default.naviGate;
             Txt_RiyousyaID.Text = Properties.Settings.Default.riyousyaId;
-            Txt_Password.Text = Properties.Settings.Default.password;
+            Txt_Password.Text = Properties.Settings.Default.LoginPassword;
 
             Txt_csvPath1.Text = Properties.Settings.Default.csvPath1;
             Txt_csvPath2.Text = Properties.Settings.Default.csvPath2;

@@ -494,10 +494,9 @@ namespace ReinsKensaku2011
             {
                 //このアプリケーション設定項目の「naviGate」に認証画面URLを設定する
                 Properties.Settings.Default.naviGate = Txt_HTTP.Text;
-                // The password is stored in the user settings as the text typed, without any
-                // transformation here.
+                // The password is stored in the user settings encrypted for this user (LoginPassword).
                 Properties.Settings.Default.riyousyaId = Txt_RiyousyaID.Text;
-                Properties.Settings.Default.password = Txt_Password.Text;
+                Properties.Settings.Default.LoginPassword = Txt_Password.Text;
                 Properties.Settings.Default.csvPath1 = Txt_csvPath1.Text;
                 Properties.Settings.Default.csvPath2 = Txt_csvPath2.Text;
                 Properties.Settings.Default.csvPath3 = Txt_csvPath3.Text;

@@ -53,6 +53,10 @@ namespace ReinsKensaku2011.Tests
             Assert.Equal("ON", Cfg.Get("No_Banchi"));
             Assert.Equal("7", Cfg.Get("Machijikan"));
             Assert.Equal("", Cfg.Get("Error_Flg"));
+            // The password is not kept as typed; the start screen shows it again as typed.
+            Assert.DoesNotContain("Txt_Password", (string)Cfg.Get("password"));
+            Db.Fresh();
+            Ui.Run(() => { using (var f = new Frm_Start()) { Priv.Click(f, "Frm_Start_Load"); Assert.Equal("Txt_Password", C(f, "Txt_Password").Text); } });
         }
 
         [Theory]
