@@ -672,7 +672,7 @@ namespace ReinsKensaku2011
             }
 
 
-            AutoUpdaterDotNET.AutoUpdater.Start("http://evnenia.example/update_sw/ReinsKensakuDT2012/autoupdate.xml" + url);
+            AutoUpdaterDotNET.AutoUpdater.Start("https://evnenia.example/update_sw/ReinsKensakuDT2012/autoupdate.xml" + url);
 
 
 
